@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Text;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace LogWriter.Tests
+{
+    /// <summary>
+    /// One LogWriter window for the whole run, started as Program.Main starts it: its Load event
+    /// joins the channels and the database. The tests are named after the job they guard and run in
+    /// that order (NUnit 2.6 runs a fixture's tests by name), so the window closes last.
+    /// </summary>
+    [TestFixture]
+    public partial class LogWriterJobs
+    {
+        Form1 oForm;
+        string sLogsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs");
+
+        [TestFixtureSetUp]
+        public void StartLogWriter()
+        {
+            if (Directory.Exists(sLogsFolder))
+                Directory.Delete(sLogsFolder, true);
+            oForm = new Form1();
+            oForm.Show();
+            Application.DoEvents();
+        }
+
+        [TestFixtureTearDown]
+        public void DisposeLogWriter()
+        {
+            IPCSharedMemory.isPwdDecryptDisable = true;
+            oForm.Dispose();
+        }
+
+        #region Form1 internals
+        T Field<T>(string sName)
+        {
+            return (T)typeof(Form1).GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oForm);
+        }
+
+        void Call(string sName, params object[] args)
+        {
+            typeof(Form1).GetMethod(sName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oForm, args);
+        }
+
+        IPCSharedMemory Receiver { get { return Field<IPCSharedMemory>("oIPCReceive"); } }
+
+        string[] ListLines()
+        {
+            return Field<ListBox>("listBox1").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        }
+        #endregion
+
+        #region Saved files
+        static stLogData Record(short nMsgType, short nMsgCode, byte[] arrData)
+        {
+            stLogData oRecord = new stLogData();
+            oRecord.nMsgType = nMsgType;
+            oRecord.MsgCode = nMsgCode;
+            oRecord.MsgLength = (short)arrData.Length;
+            oRecord.TimeStamp = new DateTime(2026, 1, 2, 10, 20, 30).Ticks;
+            oRecord.MsgData = arrData;
+            return oRecord;
+        }
+
+        // A day file as WriteToLogFile saves it: one BinaryFormatter record after another.
+        string SaveDayFile(string sName, params stLogData[] arrRecords)
+        {
+            string sPath = Path.Combine(sLogsFolder, sName);
+            using (FileStream oStream = File.Create(sPath))
+            {
+                BinaryFormatter oFormatter = new BinaryFormatter();
+                foreach (stLogData oRecord in arrRecords)
+                    oFormatter.Serialize(oStream, oRecord);
+            }
+            return sPath;
+        }
+
+        string GeneratedText(string sPrefix, string sDate)
+        {
+            string[] arrFiles = Directory.GetFiles(sLogsFolder, sPrefix + sDate + "_*.txt");
+            Assert.AreEqual(1, arrFiles.Length, sPrefix + sDate);
+            return File.ReadAllText(arrFiles[0]);
+        }
+        #endregion
+    }
+}
