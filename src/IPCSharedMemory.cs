@@ -377,7 +377,7 @@ namespace LogWriter
                         WriteToLogFile(ostLogData, 1, ref MonLogWriter_ClientChannelData, "ALL_ClientChannelData_" + DateTime.Now.ToString("yyyyMMdd") + ".dat", ref BulkInsert_AllClientChannelData);
                         break;
                     case 9:
-                        WriteToLogFile(ostLogData, 1, ref MonLogWriter_NetNetRestData, "ALL_NetNet_Rest_Msg" + DateTime.Now.ToString("yyyyMMdd") + ".dat", ref BulkInsert_AllNetNetRestData);                        
+                        WriteToLogFile(ostLogData, 1, ref MonLogWriter_NetNetRestData, "ALL_NetNet_Rest_Msg_" + DateTime.Now.ToString("yyyyMMdd") + ".dat", ref BulkInsert_AllNetNetRestData);                        
                         break;
                       
                     default:
