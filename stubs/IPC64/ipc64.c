@@ -16,9 +16,11 @@
 #define MAX_MSG_COUNT 10
 #define MAX_HANDLES 64
 
-/* A handle is a slot number + 1, so that closing it twice finds the slot already closed. */
+/* A handle is a slot number + 1. Slots are not reused, so closing a handle twice finds its slot
+ * already closed. */
 static mqd_t g_queues[MAX_HANDLES];
 static int g_open[MAX_HANDLES];
+static int g_used = 0;
 static pthread_mutex_t g_lock = PTHREAD_MUTEX_INITIALIZER;
 
 static mqd_t queue_of(intptr_t hIPC)
@@ -56,15 +58,11 @@ intptr_t InitializeIPC(const char *strName, int nType, uint32_t nAppSpecificId, 
         return 0;
 
     pthread_mutex_lock(&g_lock);
-    for (i = 0; i < MAX_HANDLES; i++)
+    if (g_used < MAX_HANDLES)
     {
-        if (!g_open[i])
-        {
-            g_queues[i] = q;
-            g_open[i] = 1;
-            handle = i + 1;
-            break;
-        }
+        g_queues[g_used] = q;
+        g_open[g_used] = 1;
+        handle = ++g_used;
     }
     pthread_mutex_unlock(&g_lock);
     if (!handle)
