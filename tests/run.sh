@@ -7,7 +7,7 @@ export MONO_IOMAP=all
 runner=(nunit-console -nologo -xml=build/TestResult.xml build/tests/bin/LogWriter.Tests.dll)
 if [ -z "${DISPLAY:-}" ]; then runner=(xvfb-run -a "${runner[@]}"); fi
 status=0
-"${runner[@]}" | tee build/nunit.log || status=$?
+timeout 900 "${runner[@]}" | tee build/nunit.log || status=$?
 summary=$(grep -m1 '^Tests run:' build/nunit.log || true)
 run=$(sed -E 's/^Tests run: ([0-9]+).*/\1/' <<<"$summary")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
