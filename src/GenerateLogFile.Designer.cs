@@ -111,7 +111,10 @@ namespace LogWriter
 
 		private void SetResetParentCheckedItem(bool bIsChecket)
 		{
-			foreach (int num in this.chkLstBxFileTypes.CheckedIndices)
+			// Unchecking changes CheckedIndices, so the loop runs over a copy of it.
+			int[] arrChecked = new int[this.chkLstBxFileTypes.CheckedIndices.Count];
+			this.chkLstBxFileTypes.CheckedIndices.CopyTo(arrChecked, 0);
+			foreach (int num in arrChecked)
 			{
 				if (num == 0)
 				{
