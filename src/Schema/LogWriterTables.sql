@@ -1,0 +1,171 @@
+-- Tables of LogWriter. SqlBulkCopy maps the BulkInsert columns by position and ReadFromDB reads
+-- columns 1-7 by position, so the column order matters. tbl_ALL_* hold the current rows,
+-- tbl_LogALL_* the archive.
+
+CREATE TABLE tbl_ALL_NetNetRequest
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_ALL_NetNetResponse
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_ALL_OMSRequest
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_ALL_OMSResponse
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_ALL_BCastRequest
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_ALL_BCastResponse
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_LogALL_NetNetRequest
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nLogSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_LogALL_NetNetResponse
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nLogSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_LogALL_OMSRequest
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nLogSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_LogALL_OMSResponse
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nLogSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_LogALL_BCastRequest
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nLogSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
+
+CREATE TABLE tbl_LogALL_BCastResponse
+(
+    dTimeStamp DATETIME NOT NULL,
+    TimeStamp BIGINT NOT NULL,
+    MsgCode SMALLINT NOT NULL,
+    ErrorCode SMALLINT NOT NULL,
+    MsgLength SMALLINT NOT NULL,
+    nMsgType SMALLINT NOT NULL,
+    nMsgDataType SMALLINT NOT NULL,
+    MsgData VARBINARY(8000) NULL,
+    nLogSrNo BIGINT IDENTITY(1,1) NOT NULL
+)
+GO
