@@ -19,12 +19,15 @@ namespace LogWriter.Tests
     {
         Form1 oForm;
         string sLogsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs");
+        string sConfigPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Config4_6.xml");
 
         [TestFixtureSetUp]
         public void StartLogWriter()
         {
             if (Directory.Exists(sLogsFolder))
                 Directory.Delete(sLogsFolder, true);
+            // The SQL Server stand-in started by tests/run.sh holds the tables: DB Update on.
+            new DBConfig().UpdateDBUpdateInXML(sConfigPath, "Y");
             oForm = new Form1();
             oForm.Show();
             Application.DoEvents();
@@ -40,12 +43,46 @@ namespace LogWriter.Tests
         #region Form1 internals
         T Field<T>(string sName)
         {
-            return (T)typeof(Form1).GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oForm);
+            return Field<T>(oForm, sName);
+        }
+
+        static T Field<T>(object oOwner, string sName)
+        {
+            return (T)oOwner.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oOwner);
         }
 
         void Call(string sName, params object[] args)
         {
             typeof(Form1).GetMethod(sName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oForm, args);
+        }
+
+        // Acts, from the window's message loop, on the next form other than the main window that
+        // the match accepts: a modal box or dialog runs that loop while the test waits on it.
+        void WhenFormOpens(Func<Form, bool> fnMatch, Action<Form> fnAct)
+        {
+            System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer();
+            oTimer.Interval = 100;
+            oTimer.Tick += delegate
+            {
+                Form oFound = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != oForm && f.Visible && fnMatch(f));
+                if (oFound != null)
+                {
+                    oTimer.Stop();
+                    fnAct(oFound);
+                }
+            };
+            oTimer.Start();
+        }
+
+        static Button FindButton(Form oBox, string sText)
+        {
+            return oBox.Controls.OfType<Button>().FirstOrDefault(b => b.Text == sText);
+        }
+
+        // Answers the next message box that offers the button.
+        void AnswerMessageBox(string sButton)
+        {
+            WhenFormOpens(f => f.GetType().Name == "MessageBoxForm" && FindButton(f, sButton) != null, f => FindButton(f, sButton).PerformClick());
         }
 
         IPCSharedMemory Receiver { get { return Field<IPCSharedMemory>("oIPCReceive"); } }

@@ -37,27 +37,6 @@ namespace LogWriter.Tests
                 return new StreamReader(oStream).ReadToEnd();
         }
 
-        // Answers the next "Are you sure you want to close LogWriter?" box with the given button.
-        void AnswerCloseBox(string sButton)
-        {
-            System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer();
-            oTimer.Interval = 100;
-            oTimer.Tick += delegate
-            {
-                Button oAnswer = null;
-                foreach (Form oOpen in Application.OpenForms)
-                    foreach (Control oControl in oOpen.Controls)
-                        if (oOpen != oForm && oControl is Button && oControl.Text == sButton)
-                            oAnswer = (Button)oControl;
-                if (oAnswer != null)
-                {
-                    oTimer.Stop();
-                    oAnswer.PerformClick();
-                }
-            };
-            oTimer.Start();
-        }
-
         [Test]
         public void Job2_ReceiveAndLog_MessageLandsCompressedInItsDayFile()
         {
@@ -97,7 +76,7 @@ namespace LogWriter.Tests
         [Test]
         public void Job8_Close_NoKeepsLogWriterOpen()
         {
-            AnswerCloseBox("No");
+            AnswerMessageBox("No");
             oForm.Close();
 
             Assert.That(oForm.Visible, Is.True);
@@ -108,7 +87,7 @@ namespace LogWriter.Tests
         public void Job8_Close_YesStopsTheReceiverAndClosesBothChannels()
         {
             Thread oReceiveThread = (Thread)typeof(IPCSharedMemory).GetField("sharedMemReceivedThread", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Receiver);
-            AnswerCloseBox("Yes");
+            AnswerMessageBox("Yes");
             oForm.Close();
 
             Assert.That(oForm.Visible, Is.False);
