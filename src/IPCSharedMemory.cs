@@ -672,7 +672,7 @@ namespace LogWriter
 
         public void readLogger(string path)
         {
-            MonLogReader = File.Open(path, FileMode.Open, FileAccess.Read);
+            MonLogReader = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
         }
 
         public void readLogger_Close()
