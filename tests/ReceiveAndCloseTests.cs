@@ -51,6 +51,9 @@ namespace LogWriter.Tests
             object oCompressed = oSaved.MsgData, oPlain;
             CommonFunctions.UnCompressValue(ref oCompressed, out oPlain, true);
             Assert.That(oPlain, Is.EqualTo(arrPayload));
+            string sGenerated = string.Empty;
+            Assert.That(Receiver.ReadAndGenerateLogFiles(TodayFile("ALL_NetNetRequest_"), ref sGenerated), Is.True, sGenerated);
+            Assert.That(GeneratedText("NETNET_REQUEST_", DateTime.Now.ToString("yyyyMMdd")), Is.StringContaining(" 8=FIX|35=D|11=ORDER42|-----"));
         }
 
         [Test]
