@@ -54,14 +54,6 @@ namespace LogWriter.Tests
             }
         }
 
-        static byte[] LogonRequest(string sPassword)
-        {
-            tagClientLogonRequest oLogon = new tagClientLogonRequest();
-            oLogon.MsgCode = 30301;
-            oLogon.Password = sPassword;
-            return CommonFunctions.StructToByte(oLogon, typeof(tagClientLogonRequest));
-        }
-
         static byte[] UnCompressed(DataRow oRow)
         {
             object oCompressed = oRow["MsgData"], oPlain;

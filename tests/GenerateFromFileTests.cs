@@ -10,11 +10,8 @@ namespace LogWriter.Tests
         [Test]
         public void Job5_FromFile_NetNetRequestMasksPasswords()
         {
-            string sPath = SaveDayFile("ALL_NetNetRequest_20260105.dat",
+            string sGenerated = GenerateFromFile("ALL_NetNetRequest_20260105.dat",
                 Record(1, 0, Encoding.ASCII.GetBytes("8=FIX|64=101|68=secret|69=newpwd|10=1|")));
-            string sGenerated = string.Empty;
-
-            Assert.That(Receiver.ReadAndGenerateLogFiles(sPath, ref sGenerated), Is.True, sGenerated);
 
             string sText = GeneratedText("NETNET_REQUEST_", "20260105");
             Assert.That(sText, Is.StringContaining("2026-01-02 10:20:30 8=FIX|64=101|68=******|69=******|10=1|-----"));
@@ -24,20 +21,12 @@ namespace LogWriter.Tests
         [Test]
         public void Job5_FromFile_OMSLogonPasswordMaskedFromCompressedRecord()
         {
-            tagClientLogonRequest oLogon = new tagClientLogonRequest();
-            oLogon.MsgCode = 30301;
-            oLogon.Password = "secret";
-            oLogon.NewPassword = "";
-            object oPlain = CommonFunctions.StructToByte(oLogon, typeof(tagClientLogonRequest));
-            object oCompressed;
+            object oPlain = LogonRequest("secret"), oCompressed;
             int nSize;
             CommonFunctions.CompressValue(ref oPlain, out oCompressed, out nSize, true);
             stLogData oRecord = Record(3, 30301, (byte[])oCompressed);
             oRecord.nMsgDataType = 1;
-            string sPath = SaveDayFile("ALL_OMSRequest_20260106.dat", oRecord);
-            string sGenerated = string.Empty;
-
-            Assert.That(Receiver.ReadAndGenerateLogFiles(sPath, ref sGenerated), Is.True, sGenerated);
+            GenerateFromFile("ALL_OMSRequest_20260106.dat", oRecord);
 
             string sText = GeneratedText("OMS_REQUEST_", "20260106");
             Assert.That(sText, Is.StringContaining("MsgCode:30301 "));
@@ -47,10 +36,7 @@ namespace LogWriter.Tests
         [Test]
         public void Job5_FromFile_UnknownCodeListedAsUnhandled()
         {
-            string sPath = SaveDayFile("ALL_OMSRequest_20260107.dat", Record(3, 12345, new byte[8]));
-            string sGenerated = string.Empty;
-
-            Assert.That(Receiver.ReadAndGenerateLogFiles(sPath, ref sGenerated), Is.True, sGenerated);
+            GenerateFromFile("ALL_OMSRequest_20260107.dat", Record(3, 12345, new byte[8]));
 
             string sUnhandled = File.ReadAllText(Path.Combine(sLogsFolder, "LW_UnHandledMsgTypes_" + DateTime.Now.ToString("yyyyMMdd") + ".dat"));
             Assert.That(sUnhandled, Is.StringContaining("MsgType:OMSRequest\tMsgCode:12345\tMsgLength:8\t"));

@@ -118,6 +118,22 @@ namespace LogWriter.Tests
             return sPath;
         }
 
+        // Runs Generate Log Files on a saved day file, as Form1 does for the file a user picks.
+        string GenerateFromFile(string sName, params stLogData[] arrRecords)
+        {
+            string sGenerated = string.Empty;
+            Assert.That(Receiver.ReadAndGenerateLogFiles(SaveDayFile(sName, arrRecords), ref sGenerated), Is.True, sGenerated);
+            return sGenerated;
+        }
+
+        static byte[] LogonRequest(string sPassword)
+        {
+            tagClientLogonRequest oLogon = new tagClientLogonRequest();
+            oLogon.MsgCode = 30301;
+            oLogon.Password = sPassword;
+            return CommonFunctions.StructToByte(oLogon, typeof(tagClientLogonRequest));
+        }
+
         string GeneratedText(string sPrefix, string sDate)
         {
             string[] arrFiles = Directory.GetFiles(sLogsFolder, sPrefix + sDate + "_*.txt");

@@ -102,11 +102,7 @@ namespace LogWriter.Tests
         public void Job9_GreaterKey_TurnsPasswordMaskingOff()
         {
             Call("listBox1_KeyDown", null, new KeyEventArgs(Keys.OemPeriod));
-            string sPath = SaveDayFile("ALL_NetNetRequest_20260109.dat",
-                Record(1, 0, Encoding.ASCII.GetBytes("8=FIX|64=101|68=secret|10=1|")));
-            string sGenerated = string.Empty;
-
-            Assert.That(Receiver.ReadAndGenerateLogFiles(sPath, ref sGenerated), Is.True, sGenerated);
+            GenerateFromFile("ALL_NetNetRequest_20260109.dat", Record(1, 0, Encoding.ASCII.GetBytes("8=FIX|64=101|68=secret|10=1|")));
 
             Assert.That(GeneratedText("NETNET_REQUEST_", "20260109"), Is.StringContaining("|68=secret|"));
         }
