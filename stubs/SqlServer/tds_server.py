@@ -22,13 +22,12 @@ PACKET_SIZE = 4096
 VERBOSE = "-v" in sys.argv
 
 # TDS packet types
-SQL_BATCH, PRE_TDS7_LOGIN, RPC, TABULAR, ATTENTION, BULK_LOAD = 1, 2, 3, 4, 6, 7
-TRANSACTION_MANAGER, LOGIN7, PRELOGIN = 14, 16, 18
+SQL_BATCH, TABULAR, ATTENTION, BULK_LOAD, LOGIN7, PRELOGIN = 1, 4, 6, 7, 16, 18
 
 # TDS data types used by the schema
 INT2, INT4, INT8, DATETIME = 0x34, 0x38, 0x7F, 0x3D
 INTN, DATETIMN, BIGVARBINARY, NVARCHAR = 0x26, 0x6F, 0xA5, 0xE7
-FIXED_SIZE = {0x30: 1, INT2: 2, INT4: 4, INT8: 8, DATETIME: 8, 0x3E: 8, 0x32: 1, 0x3B: 4, 0x7A: 4, 0x3C: 8, 0x3A: 4}
+FIXED_SIZE = {INT2: 2, INT4: 4, INT8: 8, DATETIME: 8}
 COLLATION = bytes([0x09, 0x04, 0xD0, 0x00, 0x34])  # Latin1_General_CI_AS
 
 
@@ -155,13 +154,11 @@ def read_type_info(data, pos):
     pos += 1
     if kind in FIXED_SIZE:
         return (kind, FIXED_SIZE[kind]), pos
-    if kind in (INTN, DATETIMN, 0x68, 0x6D, 0x6E, 0x6A, 0x6C, 0x24):
-        if kind in (0x6A, 0x6C):
-            return (kind, data[pos]), pos + 3
+    if kind in (INTN, DATETIMN):
         return (kind, data[pos]), pos + 1
-    if kind in (BIGVARBINARY, 0xAD):
+    if kind == BIGVARBINARY:
         return (kind, 0), pos + 2
-    if kind in (NVARCHAR, 0xA7, 0xAF, 0xEF):
+    if kind == NVARCHAR:
         return (kind, 0), pos + 2 + 5
     raise SqlError(4816, "Invalid column type from bcp client: 0x%02x" % kind)
 
@@ -171,13 +168,13 @@ def read_value(data, pos, info):
     if kind in FIXED_SIZE:
         raw = data[pos:pos + size]
         return (raw if kind == DATETIME else int.from_bytes(raw, "little", signed=True)), pos + size
-    if kind in (BIGVARBINARY, 0xAD, NVARCHAR, 0xA7, 0xAF, 0xEF):
+    if kind in (BIGVARBINARY, NVARCHAR):
         length = struct.unpack_from("<H", data, pos)[0]
         pos += 2
         if length == 0xFFFF:
             return None, pos
         raw = data[pos:pos + length]
-        return (raw.decode("utf-16-le") if kind in (NVARCHAR, 0xEF) else raw), pos + length
+        return (raw.decode("utf-16-le") if kind == NVARCHAR else raw), pos + length
     length = data[pos]
     pos += 1
     if length == 0:
