@@ -314,7 +314,7 @@ class Session(socketserver.BaseRequestHandler):
         return head + b"\xff" + body
 
     def login(self):
-        ack = token(0xAD, b"\x01" + bytes([0x74, 0, 0, 0x04]) + b_varchar("Microsoft SQL Server") + bytes([15, 0, 0x07, 0xD0]))
+        ack = token(0xAD, b"\x01" + bytes([0x74, 0, 0, 0x04]) + b_varchar("SQL Server stand-in") + bytes([15, 0, 0x07, 0xD0]))
         size = str(PACKET_SIZE)
         env = token(0xE3, b"\x04" + b_varchar(size) + b_varchar(size))
         env += token(0xE3, b"\x07" + bytes([len(COLLATION)]) + COLLATION + b"\x00")
