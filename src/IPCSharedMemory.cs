@@ -913,7 +913,7 @@ namespace LogWriter
                                             if (sToDate != string.Empty)
                                                 FileName_BCastRequest = logsFolderName + "BCAST_REQUEST_" + sFromDate + "_" + sToDate + "_" + DateTime.Now.ToString("HHmmss") + ".txt";
                                             else
-                                                FileName_BCastRequest = logsFolderName + "BCAST_REQUEST_" + sFromDate + "_" + DateTime.Now.ToString("hhmmss") + ".txt";
+                                                FileName_BCastRequest = logsFolderName + "BCAST_REQUEST_" + sFromDate + "_" + DateTime.Now.ToString("HHmmss") + ".txt";
                                             LogWriter_BCASTRequest = File.AppendText(FileName_BCastRequest);
                                         }
 
