@@ -34,6 +34,23 @@ namespace LogWriter.Tests
         }
 
         [Test]
+        public void Job5_FromFile_CorruptCompressedRecordTurnsCompressionOff()
+        {
+            stLogData oRecord = Record(1, 0, new byte[] { 0xFF, 0xFF, 0xFF, 0xFF });
+            oRecord.nMsgDataType = 1;
+            try
+            {
+                GenerateFromFile("ALL_NetNetRequest_20260108.dat", oRecord);
+
+                Assert.That(CommonFunctions.isCompress, Is.False);
+            }
+            finally
+            {
+                CommonFunctions.isCompress = true;
+            }
+        }
+
+        [Test]
         public void Job5_FromFile_UnknownCodeListedAsUnhandled()
         {
             GenerateFromFile("ALL_OMSRequest_20260107.dat", Record(3, 12345, new byte[8]));

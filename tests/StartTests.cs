@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using NUnit.Framework;
 
@@ -12,6 +13,24 @@ namespace LogWriter.Tests
             Assert.That(IPCSharedMemory.sQueueName, Is.EqualTo(".\\private$\\NetNetGateway_Logging10017013"));
             Assert.That(Directory.Exists(sLogsFolder));
             Assert.That(ListLines()[ListLines().Length - 1], Is.StringEnding("  NetNetGateway LogWriter Started Successfully..."));
+        }
+
+        [Test]
+        public void Job1_Start_ConfigHexPasswordDecodedAndMissingDBUpdateFlagSavedAsN()
+        {
+            string sPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config_NoFlag.xml");
+            File.WriteAllText(sPath, File.ReadAllText(sConfigPath)
+                .Replace("PWD=\"LogWriter\"", "PWD=\"0x58587365637265745858\"")
+                .Replace("LOGWRITERDBUPDATENEW=\"Y\"", ""));
+            Assert.That(File.ReadAllText(sPath), Is.Not.StringContaining("LOGWRITERDBUPDATENEW"));
+            DBConfig oConfig = new DBConfig();
+
+            oConfig.ReadXML_NetNetGateway(sPath);
+
+            Assert.That(oConfig.Password, Is.EqualTo("secret"));
+            Assert.That(oConfig.DBServer, Is.EqualTo("127.0.0.1,11433"));
+            Assert.That(oConfig.sOCUserId + "/" + oConfig.sOCPort, Is.EqualTo("1001/7013"));
+            Assert.That(File.ReadAllText(sPath), Is.StringContaining("LOGWRITERDBUPDATENEW=\"N\""));
         }
     }
 }
