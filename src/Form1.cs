@@ -716,7 +716,7 @@ namespace LogWriter
         private void listBox1_KeyDown(object sender, KeyEventArgs e)
         {
             //190 = > > symbol
-            if (e.KeyValue == 190)
+            if ((int)e.KeyCode == 190)
             {
                 IPCSharedMemory.isPwdDecryptDisable = false;
             }

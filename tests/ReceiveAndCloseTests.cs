@@ -101,7 +101,7 @@ namespace LogWriter.Tests
         [Test]
         public void Job9_GreaterKey_TurnsPasswordMaskingOff()
         {
-            Call("listBox1_KeyDown", null, new KeyEventArgs(Keys.OemPeriod));
+            Call("listBox1_KeyDown", null, new KeyEventArgs(Keys.Shift | Keys.OemPeriod));
             GenerateFromFile("ALL_NetNetRequest_20260109.dat", Record(1, 0, Encoding.ASCII.GetBytes("8=FIX|64=101|68=secret|10=1|")));
 
             Assert.That(GeneratedText("NETNET_REQUEST_", "20260109"), Is.StringContaining("|68=secret|"));
