@@ -89,7 +89,7 @@ namespace LogWriter.Tests
         [Test]
         public void Job8_Close_YesStopsTheReceiverAndClosesBothChannels()
         {
-            Thread oReceiveThread = (Thread)typeof(IPCSharedMemory).GetField("sharedMemReceivedThread", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Receiver);
+            Thread oReceiveThread = Field<Thread>(Receiver, "sharedMemReceivedThread");
             AnswerMessageBox("Yes");
             oForm.Close();
 
