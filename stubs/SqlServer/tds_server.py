@@ -28,6 +28,7 @@ SQL_BATCH, TABULAR, ATTENTION, BULK_LOAD, LOGIN7, PRELOGIN = 1, 4, 6, 7, 16, 18
 INT2, INT4, INT8, DATETIME = 0x34, 0x38, 0x7F, 0x3D
 INTN, DATETIMN, BIGVARBINARY, NVARCHAR = 0x26, 0x6F, 0xA5, 0xE7
 FIXED_SIZE = {INT2: 2, INT4: 4, INT8: 8, DATETIME: 8}
+INT_SIZE = {"SMALLINT": 2, "INT": 4, "BIGINT": 8}
 COLLATION = bytes([0x09, 0x04, 0xD0, 0x00, 0x34])  # Latin1_General_CI_AS
 
 
@@ -116,7 +117,7 @@ def type_info(column):
         return bytes([NVARCHAR]) + struct.pack("<H", column.size * 2) + COLLATION
     if column.sql_type == "DATETIME":
         return bytes([DATETIMN, 8]) if column.nullable else bytes([DATETIME])
-    size = {"SMALLINT": 2, "INT": 4, "BIGINT": 8}[column.sql_type]
+    size = INT_SIZE[column.sql_type]
     return bytes([INTN, size]) if column.nullable else bytes([{2: INT2, 4: INT4, 8: INT8}[size]])
 
 
@@ -133,7 +134,7 @@ def encode_value(column, value):
         return b"\xff\xff" if value is None else struct.pack("<H", len(value)) + value
     if column.sql_type == "NVARCHAR":
         return b"\xff\xff" if value is None else struct.pack("<H", len(value) * 2) + value.encode("utf-16-le")
-    size = 8 if column.sql_type == "DATETIME" else {"SMALLINT": 2, "INT": 4, "BIGINT": 8}[column.sql_type]
+    size = 8 if column.sql_type == "DATETIME" else INT_SIZE[column.sql_type]
     if value is None:
         return b"\x00"
     data = value if column.sql_type == "DATETIME" else value.to_bytes(size, "little", signed=True)
