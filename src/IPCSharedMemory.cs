@@ -274,6 +274,8 @@ namespace LogWriter
             {
                 try
                 {
+                    // In: the buffer's size; out: the length received.
+                    nMaxSizeOfMessageSize = (uint)messageSendLoopLimit;
                     int procStatus = RecvIPCData(handleSharedMemoryReceive, msgRecvBuff,
                         ref nMaxSizeOfMessageSize, arrlabel, ref dwlabel, (uint)int.MaxValue);
 

@@ -41,6 +41,8 @@ namespace LogWriter.Tests
         public void Job2_ReceiveAndLog_MessageLandsCompressedInItsDayFile()
         {
             byte[] arrPayload = Encoding.ASCII.GetBytes("8=FIX|35=D|11=ORDER42|");
+            // A shorter message first: the receive buffer's size must not shrink to its length.
+            SendFromGateway(8, 1999, new byte[1]);
             SendFromGateway(1, 2000, arrPayload);
 
             Assert.That(() => ReadShared(TodayFile("ALL_MsgCodes_")), Is.StringContaining("MsgType:NetNetRequest\tMsgCode:2000\tMsgLength:22\t").After(5000, 50));

@@ -83,14 +83,17 @@ int SendIPCData(intptr_t hIPC, const unsigned char *pBuff, uint32_t nSize, const
 }
 
 /*
- * Waits up to nTimeout milliseconds for one message. *nSize is set to the length received, 0
- * after a timeout or an interruption; pBuff must hold MAX_MSG_SIZE bytes.
+ * Waits up to nTimeout milliseconds for one message. *nSize comes in as the size of pBuff and is
+ * set to the length received, 0 after a timeout, an interruption or a message larger than pBuff
+ * (which is dropped).
  */
 int RecvIPCData(intptr_t hIPC, unsigned char *pBuff, uint32_t *nSize, const char *cLabel, uint32_t *dwLabel, uint32_t nTimeout)
 {
     mqd_t q = queue_of(hIPC);
     struct timespec deadline;
     ssize_t nRecv;
+    unsigned char msg[MAX_MSG_SIZE];
+    uint32_t nBuffSize = *nSize;
 
     (void)cLabel;
     (void)dwLabel;
@@ -107,9 +110,10 @@ int RecvIPCData(intptr_t hIPC, unsigned char *pBuff, uint32_t *nSize, const char
         deadline.tv_nsec -= 1000000000L;
     }
 
-    nRecv = mq_timedreceive(q, (char *)pBuff, MAX_MSG_SIZE, NULL, &deadline);
-    if (nRecv < 0)
+    nRecv = mq_timedreceive(q, (char *)msg, MAX_MSG_SIZE, NULL, &deadline);
+    if (nRecv < 0 || (uint32_t)nRecv > nBuffSize)
         return -1;
+    memcpy(pBuff, msg, (size_t)nRecv);
     *nSize = (uint32_t)nRecv;
     return 0;
 }
