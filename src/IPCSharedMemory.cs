@@ -647,7 +647,9 @@ namespace LogWriter
                 else
                     ostMsgData.nMsgDataType = 0;
                     
-                if(ostMsgData.nMsgType == 8)
+                // Client channel (8) and rest (9) messages have no table: they are kept in the
+                // day file alone.
+                if(ostMsgData.nMsgType == 8 || ostMsgData.nMsgType == 9)
                 {
                     formatter.Serialize(oMonLogWriter, ostMsgData);
 

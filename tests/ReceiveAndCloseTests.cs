@@ -62,8 +62,13 @@ namespace LogWriter.Tests
         public void Job2_ReceiveAndLog_RestMessageDayFileKeepsItsDateForGeneration()
         {
             SendFromGateway(9, 1, new byte[4]);
+            SendFromGateway(9, 2, new byte[4]);
 
             Assert.That(() => File.Exists(TodayFile("ALL_NetNet_Rest_Msg_")), Is.True.After(5000, 50));
+            // With DB Update on, rest messages are kept in the day file alone, like type 8.
+            Assert.That(() => ReadShared(TodayFile("ALL_MsgCodes_")), Is.StringContaining("MsgType:9\tMsgCode:2\t").After(5000, 50));
+            string sExceptions = TodayFile("OC_Exception_");
+            Assert.That(File.Exists(sExceptions) ? ReadShared(sExceptions) : string.Empty, Is.Not.StringContaining("NullReferenceException"));
         }
 
         [Test]
