@@ -61,8 +61,8 @@ namespace LogWriter
             try
             {
                 // An empty queue makes no server call but still reports CommitSuccessful. Rows are
-                // cleared only after WriteToServer returns, so after a failure they stay queued
-                // and are sent again with the next batch.
+                // cleared after WriteToServer returns, and after a failure too, so a row the
+                // server rejects is not sent again with every later batch.
                 if (DataTableToInsert.Rows.Count > 0)
                 {
                     // Writes given data in DataTableToInsert to Table(Which is passsed during initialization)
@@ -75,9 +75,9 @@ namespace LogWriter
             }
             catch (Exception onwEX)
             {
-                // Keeps the stack trace, not the exception message, so GetErrorMsg returns the
-                // trace.
-                sErrMsg = onwEX.StackTrace;
+                // Keeps the exception's type, message and stack trace for GetErrorMsg.
+                sErrMsg = onwEX.ToString();
+                this.DataTableToInsert.Rows.Clear();
                 return BulkInsertConstant.CommitFailed;
             }
         }

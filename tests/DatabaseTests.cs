@@ -100,6 +100,18 @@ namespace LogWriter.Tests
         }
 
         [Test]
+        public void Job3_DBUpdate_RowTheServerRejectsDoesNotBlockLaterRows()
+        {
+            BulkInsert oBulkInsert = Field<BulkInsert>(Receiver, "BulkInsert_AllNetNetResponse");
+            oBulkInsert.CollectBulkItem(Record(2, 30007, new byte[9000]));
+            Assert.That(oBulkInsert.PerformBulkInsert(), Is.EqualTo(BulkInsertConstant.CommitFailed));
+
+            SendFromGateway(2, 30008, new byte[8]);
+
+            Assert.That(WaitForRows("tbl_ALL_NetNetResponse", 30008).Length, Is.EqualTo(1));
+        }
+
+        [Test]
         public void Job3_DBUpdate_ChatErrorWithErrCode802IsNotSaved()
         {
             foreach (short nErrCode in new short[] { 802, 5 })

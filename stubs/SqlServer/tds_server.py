@@ -223,6 +223,10 @@ class Database:
 
     def insert(self, table, names, rows):
         indexes = [table.column_index(n) for n in names]
+        for values in rows:  # a value longer than its column fails the whole load
+            for index, value in zip(indexes, values):
+                if table.columns[index].sql_type == "VARBINARY" and value is not None and len(value) > table.columns[index].size:
+                    raise SqlError(4815, "Received an invalid column length from the bcp client for colid %d." % (index + 1))
         with self.lock:
             for values in rows:
                 row = [None] * len(table.columns)
