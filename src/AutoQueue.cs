@@ -28,9 +28,10 @@ namespace LogWriter
         {
             Name = name;
             // The worker is created here but runs only after Start, which can be called once; Stop
-            // discards the thread.
+            // discards the thread. As a background thread it does not keep the process alive.
             m_InQDrainer = new Thread(new ThreadStart(startInQDraining));
             m_InQDrainer.Name = Name;
+            m_InQDrainer.IsBackground = true;
         }
 
         #endregion ( 생성자 )

@@ -13,6 +13,8 @@ namespace LogWriter.Tests
             Assert.That(IPCSharedMemory.sQueueName, Is.EqualTo(".\\private$\\NetNetGateway_Logging10017013"));
             Assert.That(Directory.Exists(sLogsFolder));
             Assert.That(ListLines()[ListLines().Length - 1], Is.StringEnding("  NetNetGateway LogWriter Started Successfully..."));
+            // The receiver's queue worker must not keep the program alive once the window is gone.
+            Assert.That(Field<System.Threading.Thread>(Field<AutoQueue>(Receiver, "IPCDataSender"), "m_InQDrainer").IsBackground, Is.True);
         }
 
         [Test]
