@@ -2081,7 +2081,7 @@ namespace LogWriter
 		/// Manual fill request.
 		/// </summary>
 		public const short API_IOB_MANUAL_FILL_REQUEST = 25081;
-		public const short API_IOB_MANUAL_FILL_RESPONSE = 2508;
+		public const short API_IOB_MANUAL_FILL_RESPONSE = 25082;
 		/// <summary>
 		/// Manual fill cancel request.
 		/// </summary>

@@ -1742,7 +1742,7 @@ namespace LogWriter
                         break;
                     case -102:
                     case -101:
-                    case 2508:
+                    case 25082:
                     case 9999:
                     case 25010:
                     case 25016:

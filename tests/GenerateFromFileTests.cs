@@ -54,9 +54,12 @@ namespace LogWriter.Tests
         public void Job5_FromFile_UnknownCodeListedAsUnhandled()
         {
             GenerateFromFile("ALL_OMSRequest_20260107.dat", Record(3, 12345, new byte[8]));
+            // A manual fill response is a known code that makes no text.
+            GenerateFromFile("ALL_OMSResponse_20260107.dat", Record(4, 25082, new byte[8]));
 
             string sUnhandled = File.ReadAllText(Path.Combine(sLogsFolder, "LW_UnHandledMsgTypes_" + DateTime.Now.ToString("yyyyMMdd") + ".dat"));
             Assert.That(sUnhandled, Is.StringContaining("MsgType:OMSRequest\tMsgCode:12345\tMsgLength:8\t"));
+            Assert.That(sUnhandled, Is.Not.StringContaining("MsgCode:25082\t"));
         }
 
         [Test]
