@@ -2503,7 +2503,7 @@ namespace LogWriter
 		public const short REQ_AND_DOWNLOAD_GLOBAL_CONFIG_DETAILS = 30629;
 
 		/// <summary><para>To End the download of logon configuration data and global configuration details</para></summary>
-		public const short DOWNLOAD_GLOBAL_CONFIG_DETAILS_END = 30629;
+		public const short DOWNLOAD_GLOBAL_CONFIG_DETAILS_END = 30630;
 
 		/*ADDED AS PART OF CR110584- Good Till Date (GTD) order */
 		/// <summary><para>// OMS messages for user orders</para></summary>
