@@ -21,16 +21,21 @@ namespace LogWriter
         {
             // ASCII turns any non-ASCII character into '?' on both read and write.
             TextReader tr = new StreamReader(filepath, Encoding.ASCII);
+            Config tempConfig;
+            try
+            {
+                Type t = this.GetType();
 
-            Type t = this.GetType();
+                // Built from the runtime type, so a DBConfig reads and writes all of DBConfig's
+                // public fields. That type needs a public parameterless constructor.
+                XmlSerializer xs = new XmlSerializer(t);
 
-            // Built from the runtime type, so a DBConfig reads and writes all of DBConfig's public
-            // fields. That type needs a public parameterless constructor.
-            XmlSerializer xs = new XmlSerializer(t);
-
-            Config tempConfig = (Config)xs.Deserialize(tr);
-
-            tr.Close();
+                tempConfig = (Config)xs.Deserialize(tr);
+            }
+            finally
+            {
+                tr.Close();
+            }
 
             SetNewValues(tempConfig);
         }
@@ -38,14 +43,18 @@ namespace LogWriter
         public void WriteXML(String filepath)
         {
             TextWriter wr = new StreamWriter(filepath, false, Encoding.ASCII);
+            try
+            {
+                Type t = this.GetType();
 
-            Type t = this.GetType();
+                XmlSerializer xs = new XmlSerializer(t);
 
-            XmlSerializer xs = new XmlSerializer(t);
-
-            xs.Serialize(wr, this);
-
-            wr.Close();
+                xs.Serialize(wr, this);
+            }
+            finally
+            {
+                wr.Close();
+            }
         }
 
         protected virtual void SetNewValues(Config tempConfig)
