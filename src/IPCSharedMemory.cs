@@ -499,10 +499,15 @@ namespace LogWriter
                 cmd.CommandText = sSQLQuery;
                 SqlDataAdapter sda=new SqlDataAdapter(cmd);
                 DataSet ds=new DataSet();
-                sda.Fill(ds);
-
-                if(conn!=null)
-	                conn.Close();
+                try
+                {
+                    sda.Fill(ds);
+                }
+                finally
+                {
+                    if(conn!=null)
+                        conn.Close();
+                }
 
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -2581,10 +2586,16 @@ namespace LogWriter
                     cmd.Connection = conn;
                     cmd.CommandText = sSql;
 
-                    object nRet = cmd.ExecuteScalar();
-
-                    if (conn != null)
-                        conn.Close();
+                    object nRet;
+                    try
+                    {
+                        nRet = cmd.ExecuteScalar();
+                    }
+                    finally
+                    {
+                        if (conn != null)
+                            conn.Close();
+                    }
 
                     if (nRet != null)
                     {
