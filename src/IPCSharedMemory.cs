@@ -2622,7 +2622,8 @@ namespace LogWriter
         {
             bool bRetCode = true;
 
-            nCurrentFileSize += sData.Length;
+            // The size of the file this writer writes, so each file rolls over on its own size.
+            nCurrentFileSize = oStream.BaseStream.Length + sData.Length;
 
             if (nCurrentFileSize > nMaxFileSize * nMaxFileSizeinMB)
             {
