@@ -715,8 +715,8 @@ namespace LogWriter
 
         private void listBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            //190 = > > symbol
-            if ((int)e.KeyCode == 190)
+            // OemPeriod is the key of the > symbol
+            if (e.KeyCode == Keys.OemPeriod)
             {
                 IPCSharedMemory.isPwdDecryptDisable = false;
             }

@@ -378,7 +378,7 @@ namespace LogWriter
                     case 8:
                         WriteToLogFile(ostLogData, 1, ref MonLogWriter_ClientChannelData, "ALL_ClientChannelData_" + DateTime.Now.ToString("yyyyMMdd") + ".dat", ref BulkInsert_AllClientChannelData);
                         break;
-                    case 9:
+                    case Constants.MSG_TYPE_REST_MSGS:
                         WriteToLogFile(ostLogData, 1, ref MonLogWriter_NetNetRestData, "ALL_NetNet_Rest_Msg_" + DateTime.Now.ToString("yyyyMMdd") + ".dat", ref BulkInsert_AllNetNetRestData);                        
                         break;
                       
@@ -615,11 +615,11 @@ namespace LogWriter
                 }
 
                 bool bSaveToDB = true;
-                if (CommonFunctions.isDBUpdate && ostMsgData.MsgCode == 10004)
+                if (CommonFunctions.isDBUpdate && ostMsgData.MsgCode == Constants.JCS_ERR_MSG)
                 {
                     tagJcsErrMessage oStErrData = (tagJcsErrMessage)CommonFunctions.BytesToStruct(ostMsgData.MsgData, typeof(tagJcsErrMessage));
 
-                    if (oStErrData.ErrCode == 802)
+                    if (oStErrData.ErrCode == Constants.INTERNAL_CHAT_REQUEST)
                         bSaveToDB = false;
                 }
 
@@ -654,7 +654,7 @@ namespace LogWriter
                     
                 // Client channel (8) and rest (9) messages have no table: they are kept in the
                 // day file alone.
-                if(ostMsgData.nMsgType == 8 || ostMsgData.nMsgType == 9)
+                if(ostMsgData.nMsgType == 8 || ostMsgData.nMsgType == Constants.MSG_TYPE_REST_MSGS)
                 {
                     formatter.Serialize(oMonLogWriter, ostMsgData);
 
@@ -834,7 +834,7 @@ namespace LogWriter
                             WriteFile_CLIENT_CHANNEL_DATA(objPacket, sLogFileDate, sBeginTime);
                             break;
 
-                        case 9:
+                        case Constants.MSG_TYPE_REST_MSGS:
                             WriteFile_NetNetRestData( objPacket, ref LogWriter_NetNetAllRestData, "NETNET_REST_MSG", sLogFileDate, sBeginTime);
                             break;
                         default:
@@ -858,9 +858,9 @@ namespace LogWriter
         {
             try
             {
-                switch (Convert.ToInt32(oStLogData.MsgCode))
+                switch (oStLogData.MsgCode)
                 {
-                    case 30006:
+                    case Constants.CLIENT_LOGON_RESPONSE:
                         {
                             tagInitializeBCastClient objBCast = (tagInitializeBCastClient)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagInitializeBCastClient));
                             if (objBCast == null)
@@ -869,8 +869,8 @@ namespace LogWriter
                             WriteFile_BCAST_REQUEST(objBCast, oStLogData.TimeStamp, sFromDate, sToDate);
                         }
                         break;
-                    case 30024:
-                    case 30025:
+                    case Constants.ADD_MULTIPLE_TOUCHLINE_REQUEST:
+                    case Constants.REMOVE_MULTIPLE_TOUCHLINE_REQUEST:
                         {
                             tagMultipleTouchLineRequest_LW objBCast = (tagMultipleTouchLineRequest_LW)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagMultipleTouchLineRequest_LW));
                             if (objBCast == null)
@@ -936,14 +936,14 @@ namespace LogWriter
                             }
                         }
                         break;
-                    case 30062:
-                    case 30063:
-                    case 30068:
-                    case 30069:
-                    case 30080:
-                    case 30081:
-                    case 30086:
-                    case 30087:
+                    case Constants.TOPGNLS_GAINERS_WITH_FILTER_ADD_REQUEST:
+                    case Constants.TOPGNLS_GAINERS_WITHOUT_FILTER_ADD_REQUEST:
+                    case Constants.TOPGNLS_LOSERS_WITH_FILTER_ADD_REQUEST:
+                    case Constants.TOPGNLS_LOSERS_WITHOUT_FILTER_ADD_REQUEST:
+                    case Constants.TOPGNLS_GAINERS_WITH_FILTER_FOR_BSE_ADD_REQUEST:
+                    case Constants.TOPGNLS_GAINERS_WITHOUT_FILTER_FOR_BSE_ADD_REQUEST:
+                    case Constants.TOPGNLS_LOSERS_WITH_FILTER_FOR_BSE_ADD_REQUEST:
+                    case Constants.TOPGNLS_LOSERS_WITHOUT_FILTER_FOR_BSE_ADD_REQUEST:
                         {
                             tagTopGainersLosersRequest objBCast = (tagTopGainersLosersRequest)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagTopGainersLosersRequest));
                             if (objBCast == null)
@@ -952,14 +952,14 @@ namespace LogWriter
                             WriteFile_BCAST_REQUEST(objBCast, oStLogData.TimeStamp, sFromDate, sToDate);
                         }
                         break;
-                    case 30026:
-                    case 30027:
-                    case 30032:
-                    case 30033:
-                    case 30044:
-                    case 30045:
-                    case 30050:
-                    case 30051:
+                    case Constants.MOSTACTIVESEC_BYVOLUME_WITH_FILTER_ADD_REQUEST:
+                    case Constants.MOSTACTIVESEC_BYVOLUME_WITHOUT_FILTER_ADD_REQUEST:
+                    case Constants.MOSTACTIVESEC_BYVALUE_WITH_FILTER_ADD_REQUEST:
+                    case Constants.MOSTACTIVESEC_BYVALUE_WITHOUT_FILTER_ADD_REQUEST:
+                    case Constants.MOSTACTIVESEC_BYVOLUME_WITH_FILTER_FOR_BSE_ADD_REQUEST:
+                    case Constants.MOSTACTIVESEC_BYVOLUME_WITHOUT_FILTER_FOR_BSE_ADD_REQUEST:
+                    case Constants.MOSTACTIVESEC_BYVALUE_WITH_FILTER_FOR_BSE_ADD_REQUEST:
+                    case Constants.MOSTACTIVESEC_BYVALUE_WITHOUT_FILTER_FOR_BSE_ADD_REQUEST:
                         {
                             tagMostActiveRequest objBCast = (tagMostActiveRequest)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagMostActiveRequest));
                             if (objBCast == null)
@@ -968,9 +968,9 @@ namespace LogWriter
                             WriteFile_BCAST_REQUEST(objBCast, oStLogData.TimeStamp, sFromDate, sToDate);
                         }
                         break;
-                    case 30022:
-                    case 30023:
-                    case 30415:
+                    case Constants.ADD_BEST_FIVE_REQUEST:
+                    case Constants.REMOVE_BEST_FIVE_REQUEST:
+                    case Constants.MESSAGECODE_ADD_NEWS_SUBSCRIPTION:
                         {
                             tagBestFiveRequest objBCast = (tagBestFiveRequest)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagBestFiveRequest));
                             if (objBCast == null)
@@ -979,8 +979,8 @@ namespace LogWriter
                             WriteFile_BCAST_REQUEST(objBCast, oStLogData.TimeStamp, sFromDate, sToDate);
                         }
                         break;
-                    case 30020:
-                    case 30021:
+                    case Constants.ADD_TOUCHLINE_REQUEST:
+                    case Constants.REMOVE_TOUCHLINE_REQUEST:
                         {
                             tagTouchLineRequest objBCast = (tagTouchLineRequest)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagTouchLineRequest));
                             if (objBCast == null)
@@ -1015,61 +1015,61 @@ namespace LogWriter
         {
             try
             {
-                switch (Convert.ToInt32(oStLogData.MsgCode))
+                switch (oStLogData.MsgCode)
                 {
-                    case 6501:
+                    case Constants.BCAST_MSG_STRING:
                         WriteStructToBCastResponse(oStLogData, typeof(tagBcastMessageString), sFromDate, sToDate);
                         break;
-                    case 6511:
-                    case 6521:
-                    case 6531:
-                    case 6571:
+                    case Constants.BCAST_MARKET_OPEN:
+                    case Constants.BCAST_MARKET_CLOSE:
+                    case Constants.BCAST_PRE_POST_DAY_MESSAGE:
+                    case Constants.BCAST_PRE_OPEN_ENDED:
                         WriteStructToBCastResponse(oStLogData, typeof(tagBcastMarketOpen), sFromDate, sToDate);
                         break;
-                    case 4125:
-                    case 4150:
+                    case Constants.BCAST_CALL_AUCTION_MARKET_OPEN:
+                    case Constants.BCAST_CALL_AUCTION_MARKET_CLOSE:
                         WriteStructToBCastResponse(oStLogData, typeof(tagAuctionMarketOpen), sFromDate, sToDate);
                         break;
-                    case 30038:
-                    case 30039:
-                    case 30041:
-                    case 30042:
-                    case 30056:
-                    case 30057:
-                    case 30059:
-                    case 30060:
+                    case Constants.MOSTACTIVESEC_BYVOLUME_WITH_FILTER_ADD_RESPONSE:
+                    case Constants.MOSTACTIVESEC_BYVOLUME_WITHOUT_FILTER_ADD_RESPONSE:
+                    case Constants.MOSTACTIVESEC_BYVALUE_WITH_FILTER_ADD_RESPONSE:
+                    case Constants.MOSTACTIVESEC_BYVALUE_WITHOUT_FILTER_ADD_RESPONSE:
+                    case Constants.MOSTACTIVESEC_BYVOLUME_WITH_FILTER_FOR_BSE_ADD_RESPONSE:
+                    case Constants.MOSTACTIVESEC_BYVOLUME_WITHOUT_FILTER_FOR_BSE_ADD_RESPONSE:
+                    case Constants.MOSTACTIVESEC_BYVALUE_WITH_FILTER_FOR_BSE_ADD_RESPONSE:
+                    case Constants.MOSTACTIVESEC_BYVALUE_WITHOUT_FILTER_FOR_BSE_ADD_RESPONSE:
                         WriteStructToBCastResponse(oStLogData, typeof(tagMostActiveResponse), sFromDate, sToDate);
                         break;
-                    case 30074:
-                    case 30075:
-                    case 30076:
-                    case 30077:
-                    case 30078:
-                    case 30079:
-                    case 30092:
-                    case 30093:
-                    case 30094:
-                    case 30095:
-                    case 30096:
-                    case 30097:
+                    case Constants.TOPGNLS_GAINERS_WITH_FILTER_ADD_RESPONSE:
+                    case Constants.TOPGNLS_GAINERS_WITHOUT_FILTER_ADD_RESPONSE:
+                    case Constants.TOPGNLS_GAINERS_TOP10_ADD_RESPONSE:
+                    case Constants.TOPGNLS_LOSERS_WITH_FILTER_ADD_RESPONSE:
+                    case Constants.TOPGNLS_LOSERS_WITHOUT_FILTER_ADD_RESPONSE:
+                    case Constants.TOPGNLS_LOSERS_TOP10_ADD_RESPONSE:
+                    case Constants.TOPGNLS_GAINERS_WITH_FILTER_FOR_BSE_ADD_RESPONSE:
+                    case Constants.TOPGNLS_GAINERS_WITHOUT_FILTER_FOR_BSE_ADD_RESPONSE:
+                    case Constants.TOPGNLS_GAINERS_TOP10_FOR_BSE_ADD_RESPONSE:
+                    case Constants.TOPGNLS_LOSERS_WITH_FILTER_FOR_BSE_ADD_RESPONSE:
+                    case Constants.TOPGNLS_LOSERS_WITHOUT_FILTER_FOR_BSE_ADD_RESPONSE:
+                    case Constants.TOPGNLS_LOSERS_TOP10_FOR_BSE_ADD_RESPONSE:
                         WriteStructToBCastResponse(oStLogData, typeof(tagTopGainersLosersResponse), sFromDate, sToDate);
                         break;
-                    case 31037:
+                    case Constants.BCAST_MBO_MBP_TOUCHLINE_NEW:
                         WriteStructToBCastResponse(oStLogData, typeof(tagBcastMBOOrMBPTouchlineNew), sFromDate, sToDate);
                         break;
-                    case 31073:
+                    case Constants.BCAST_NSE_EQUITY:
                         WriteStructToBCastResponse(oStLogData, typeof(tagNSEEqBestFive), sFromDate, sToDate);
                         break;
-                    case 31074:
+                    case Constants.BCAST_NSE_DERIVATIVES:
                         WriteStructToBCastResponse(oStLogData, typeof(tagNSEDervBestFive), sFromDate, sToDate);
                         break;
-                    case 31075:
+                    case Constants.BCAST_BSE_EQUITY:
                         WriteStructToBCastResponse(oStLogData, typeof(tagBSEEqBestFive), sFromDate, sToDate);
                         break;
-                    case 31094:
+                    case Constants.BCAST_MCX_FUTURES:
                         WriteStructToBCastResponse(oStLogData, typeof(tagMCXBestFive), sFromDate, sToDate);
                         break;
-                    case 7207:
+                    case Constants.BCAST_INDICES:
                         {
                             tagBcastIndices_LW objIndices = (tagBcastIndices_LW)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagBcastIndices_LW));
                             if (objIndices == null)
@@ -1079,57 +1079,57 @@ namespace LogWriter
                                 ref LogWriter_BCASTResponse, ref FileName_BCastResponse, "BCAST_RESPONSE_", sFromDate, sToDate);
                         }
                         break;
-                    case 7732:
+                    case Constants.GLOBAL_INDICES:
                         WriteStructToBCastResponse(oStLogData, typeof(tagGlobalIndices), sFromDate, sToDate);
                         break;
-                    case 7733:
+                    case Constants.GLOBAL_CONTACTS:
                         WriteStructToBCastResponse(oStLogData, typeof(tagGlobalContracts), sFromDate, sToDate);
                         break;
-                    case 32520:
-                    case 32521:
-                    case 32522:
-                    case 32523:
-                    case 32524:
-                    case 32525:
-                    case 32526:
-                    case 32527:
-                    case 32528:
-                    case 32500:
-                    case 32501:
-                    case 32502:
-                    case 32503:
-                    case 32504:
-                    case 32505:
-                    case 32506:
-                    case 32507:
-                    case 32515:
+                    case Constants.STPBIT_NSE_EQUITY_TOUCHLINE:
+                    case Constants.STPBIT_NSE_DERV_TOUCHLINE:
+                    case Constants.STPBIT_BSE_EQUITY_TOUCHLINE:
+                    case Constants.STPBIT_MCX_FUTURES_TOUCHLINE:
+                    case Constants.STPBIT_NSE_EQUITY_BROADCAST:
+                    case Constants.STPBIT_NSE_DERV_BROADCAST:
+                    case Constants.STPBIT_BSE_EQUITY_BROADCAST:
+                    case Constants.STPBIT_MCX_FUTURES_BROADCAST:
+                    case Constants.STPBIT_MINI_TOUCHLINE:
+                    case Constants.NSE_EQUITY_TOUCHLINE:
+                    case Constants.NSE_DERV_TOUCHLINE:
+                    case Constants.BSE_EQUITY_TOUCHLINE:
+                    case Constants.MCX_FUTURES_TOUCHLINE:
+                    case Constants.NSE_EQUITY_BROADCAST:
+                    case Constants.NSE_DERV_BROADCAST:
+                    case Constants.BSE_EQUITY_BROADCAST:
+                    case Constants.MCX_FUTURES_BROADCAST:
+                    case Constants.MINI_TOUCHLINE:
                         WriteStructToBCastResponse(oStLogData, typeof(tagBcastOptimizedTouchline), sFromDate, sToDate);
                         break;
-                    case 32516:
+                    case Constants.MINI_TOUCHLINE_PLAIN:
                         WriteStructToBCastResponse(oStLogData, typeof(tagBcastMiniTouchline_Plain), sFromDate, sToDate);
                         break;
-                    case 32508:
+                    case Constants.OPTIMIZED_BCAST_INDICES:
                         WriteStructToBCastResponse(oStLogData, typeof(tagBcastIndices), sFromDate, sToDate);
                         break;
-                    case 30401:
+                    case Constants.MESSAGECODE_NEWS_BCAST_TPIL:
                         WriteStructToBCastResponse(oStLogData, typeof(tagMISNewsStruct_TPN), sFromDate, sToDate);
                         break;
-                    case 30402:
+                    case Constants.MESSAGECODE_NEWS_BCAST_DJ:
                         WriteStructToBCastResponse(oStLogData, typeof(tagMISNewsStruct_DJ), sFromDate, sToDate);
                         break;
-                    case 30421:
+                    case Constants.MESSAGECODE_NEWS_BCAST_StoryURL_Update:
                         WriteStructToBCastResponse(oStLogData, typeof(tagMISNewsStoryURLUpdate), sFromDate, sToDate);
                         break;
-                    case 31086:
+                    case Constants.BCAST_DPR_INFO:
                         WriteStructToBCastResponse(oStLogData, typeof(tagDPRInfo), sFromDate, sToDate);
                         break;
-                    case 7305:
+                    case Constants.BCAST_UPDATESEC_INFO:
                         WriteStructToBCastResponse(oStLogData, typeof(tagBcastUpdateSecurityInfo_FromODIN), sFromDate, sToDate);
                         break;
-                    case 32001:
+                    case Constants.BCAST_TRADE_TICKER:
                         WriteStructToBCastResponse(oStLogData, typeof(tagBcastTradeTicker), sFromDate, sToDate);
                         break;
-                    case 30379:
+                    case Constants.BCAST_INDICES_INTL:
                         {
                             tagBcastIndicesDFM_LW objIndices = (tagBcastIndicesDFM_LW)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagBcastIndicesDFM_LW));
                             if (objIndices == null)
@@ -1139,14 +1139,14 @@ namespace LogWriter
                                 ref LogWriter_BCASTResponse, ref FileName_BCastResponse, "BCAST_RESPONSE_", sFromDate, sToDate);
                         }
                         break;
-                    case 32534:
+                    case Constants.TRADE_EXEC_RANGE:
                         WriteStructToBCastResponse(oStLogData, typeof(tagDynTradeExecRng), sFromDate, sToDate);
                         break;
-                    case 5013:
-                    case 5015:
-                    case 6013:
-                    case 6015:
-                    case 7130:
+                    case Constants.BCAST_CLI_SUCCESSFUL_CONNECT_EVENT_NOTIFY:
+                    case Constants.BCAST_CLI_SUCCESSFUL_DISCONNECT_EVENT_NOTIFY:
+                    case Constants.NEWSBCAST_CLI_SUCCESSFUL_CONNECT_EVENT_NOTIFY:
+                    case Constants.NEWSBCAST_CLI_SUCCESSFUL_DISCONNECT_EVENT_NOTIFY:
+                    case Constants.UNDERLYING_OPEN_INTEREST:
                         break;
                     default:
                         WriteFile_UnHandledMsgTypes(oStLogData);
@@ -1163,12 +1163,12 @@ namespace LogWriter
         {
             try
             {
-                switch (Convert.ToInt32(oStLogData.MsgCode))
+                switch (oStLogData.MsgCode)
                 {
-                    case 30098:
+                    case Constants.AUCTION_SCRIP_INFO_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(tagBSEAuctionScripInfoRequest), sFromDate, sToDate);
                         break;
-                    case 30301:
+                    case Constants.CLIENT_NETNET_LOGON_REQUEST:
                         {
                             tagClientLogonRequest objLogon = (tagClientLogonRequest)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagClientLogonRequest));
                             if (objLogon == null)
@@ -1185,17 +1185,17 @@ namespace LogWriter
                             WriteFile_OMS_REQUEST(objLogon, oStLogData.TimeStamp, sFromDate, sToDate);
                         }
                         break;
-                    case 31005:
+                    case Constants.MSG_DOWNLOAD_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(tagMsgDownLoadRequest), sFromDate, sToDate);
                         break;
-                    case 30108:
-                    case 30109:
+                    case Constants.NET_NET_USER_LOGGED_ON:
+                    case Constants.NET_NET_USER_LOGGED_OUT:
                         {
                             tagMessageHeader objHeader = (tagMessageHeader)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagMessageHeader));
                             if (objHeader == null)
                                 break;
 
-                            bool bMaskPassword = Convert.ToInt32(oStLogData.MsgCode) == 30108 && isPwdDecryptDisable;
+                            bool bMaskPassword = oStLogData.MsgCode == Constants.NET_NET_USER_LOGGED_ON && isPwdDecryptDisable;
 
                             if (objHeader.MsgLength == Marshal.SizeOf(typeof(tagNetNetLogonRequest)))
                             {
@@ -1231,49 +1231,49 @@ namespace LogWriter
                             }
                         }
                         break;
-                    case 30008:
+                    case Constants.CLIENT_LOGOFF_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(tagClientLogoffRequest), sFromDate, sToDate);
                         break;
-                    case 30162:
+                    case Constants.POSITION_CONVERSION_DOWNLOAD_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(tagPositionConversionRequest), sFromDate, sToDate);
                         break;
-                    case 30143:
+                    case Constants.ODIN_EXECUTEAUTOSQROFF_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(tagOdinTimerSettingsRequest), sFromDate, sToDate);
                         break;
-                    case 31056:
+                    case Constants.LIMIT_DOWNLOAD_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(LimitDownloadRequestTag), sFromDate, sToDate);
                         break;
-                    case 2000:
-                    case 2040:
-                    case 2070:
-                    case 6000:
-                    case 6040:
-                    case 6070:
-                    case 30160:
+                    case Constants.ORDER_ENTRY_REQUEST:
+                    case Constants.ORDER_MODIFY_REQUEST:
+                    case Constants.ORDER_CANCEL_REQUEST:
+                    case Constants.GTD_ORDER_REQUEST:
+                    case Constants.GTD_ORDER_MODIFY_REQUEST:
+                    case Constants.GTD_WITHDRAW_REQUEST:
+                    case Constants.POSITION_CONVERSION_ORDER_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(tagRetailOrderRequest), sFromDate, sToDate);
                         break;
-                    case 25001:
-                    case 25003:
+                    case Constants.IOB_ORDER_ENTRY_REQUEST:
+                    case Constants.IOB_ORDER_MODIFY_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(tagIOBOrder), sFromDate, sToDate);
                         break;
-                    case 30003:
+                    case Constants.SECURITY_INFO_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(tagSecurityInfoRequestTag), sFromDate, sToDate);
                         break;
-                    case 30004:
+                    case Constants.PARTICIPANT_INFO_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(ParticipantInfoRequestTag), sFromDate, sToDate);
                         break;
-                    case -10001:
+                    case Constants.KEEP_ALIVE_MESSAGE:
                         WriteStructToOMSRequest(oStLogData, typeof(tagKeepAliveMessage), sFromDate, sToDate);
                         break;
-                    case 24000:
+                    case Constants.MESSAGECODE_OMS_API_IOB_DK_MESSAGE_REQUEST:
                         WriteStructToOMSRequest(oStLogData, typeof(tagChatMessageRequestDK), sFromDate, sToDate);
                         break;
-                    case 2100:
-                    case 2106:
-                    case 2118:
+                    case Constants.SP_BOARD_LOT_IN:
+                    case Constants.SP_ORDER_CAN_IN:
+                    case Constants.SP_ORDER_MOD_IN:
                         WriteStructToOMSRequest(oStLogData, typeof(tagNewSpreadOrderRequest), sFromDate, sToDate);
                         break;
-                    case 30007:
+                    case Constants.ADMIN_MESSAGE:
                         {
                             tagAdminMessage objAdminMsg = (tagAdminMessage)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagAdminMessage));
                             if (objAdminMsg == null)
@@ -1298,7 +1298,7 @@ namespace LogWriter
 
                                         tagMessageHeader objInnerHeader = (tagMessageHeader)CommonFunctions.BytesToStruct(oInnerHeaderData, typeof(tagMessageHeader));
 
-                                        if (objInnerHeader.MsgCode == 30552)
+                                        if (objInnerHeader.MsgCode == Constants.FETCH_DEALER_REQUEST)
                                         {
                                             byte[] oInnerData = new byte[objAdminMsg.MsgLength + 1];
                                             Buffer.BlockCopy(oStLogData.MsgData, nHeaderLength + 2, oInnerData, 0, (int)objAdminMsg.MsgLength);
@@ -1322,15 +1322,15 @@ namespace LogWriter
                             }
                         }
                         break;
-                    case 3100:
-                    case 3101:
-                    case 3110:
-                    case 3111:
-                    case 3120:
-                    case 3121:
+                    case Constants.BRACKET_ORDER_REQUEST:
+                    case Constants.BRACKET_ORDER_RESPONSE:
+                    case Constants.BRACKET_MODIFY_REQUEST:
+                    case Constants.BRACKET_MODIFY_RESPONSE:
+                    case Constants.BRACKET_EXIT_REQUEST:
+                    case Constants.BRACKET_EXIT_RESPONSE:
                         WriteStructToOMSRequest(oStLogData, typeof(tagBracketOrderRequest), sFromDate, sToDate);
                         break;
-                    case 30381:
+                    case Constants.CHANGE_USER_PASSWORD_REQUEST:
                         {
                             tagChangePasswordRequest objChangePwd = (tagChangePasswordRequest)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagChangePasswordRequest));
                             if (objChangePwd == null)
@@ -1347,10 +1347,10 @@ namespace LogWriter
                             WriteFile_OMS_REQUEST(objChangePwd, oStLogData.TimeStamp, sFromDate, sToDate);
                         }
                         break;
-                    case 30609:
-                    case 30612:
-                    case 30613:
-                    case 30639:
+                    case Constants.NET_NET_USER_LOGON_BY_TOKEN:
+                    case Constants.NET_NET_USER_LOGGED_ON_SSO:
+                    case Constants.NET_NET_USER_LOGGED_OUT_SSO:
+                    case Constants.NET_NET_USER_LOGON_BY_TOKEN_IH:
                         {
                             tagNetNetLogonRequestSSO objLogon = (tagNetNetLogonRequestSSO)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagNetNetLogonRequestSSO));
                             if (objLogon == null)
@@ -1367,9 +1367,9 @@ namespace LogWriter
                             WriteFile_OMS_REQUEST(objLogon, oStLogData.TimeStamp, sFromDate, sToDate);
                         }
                         break;
-                    case 4000:
-                    case 4005:
-                    case 4008:
+                    case Constants.EX_PL_ENTRY_IN:
+                    case Constants.EX_PL_MOIN:
+                    case Constants.EX_PL_CXL_IN:
                         WriteStructToOMSRequest(oStLogData, typeof(tagExNPositionRequest), sFromDate, sToDate);
                         break;
                     default:
@@ -1387,30 +1387,30 @@ namespace LogWriter
         {
             try
             {
-                switch (Convert.ToInt32(oStLogData.MsgCode))
+                switch (oStLogData.MsgCode)
                 {
-                    case 30006:
+                    case Constants.CLIENT_LOGON_RESPONSE:
                         WriteStructToOMSResponse(oStLogData, typeof(LogonResponseTag), sFromDate, sToDate);
                         break;
-                    case 1601:
-                    case 7206:
+                    case Constants.SYSTEM_INFORMATION_OUT:
+                    case Constants.BCAST_SYSTEM_INFORMATION_OUT:
                         WriteStructToOMSResponse(oStLogData, typeof(tagSysInfoResponse), sFromDate, sToDate);
                         break;
-                    case 2301:
-                    case 2321:
-                    case 12301:
-                    case 12321:
-                    case 30138:
-                    case 30140:
-                    case 30163:
-                    case 30165:
-                    case 31006:
-                    case 31007:
-                    case 31035:
-                    case 31036:
+                    case Constants.LOGON_RESPONSE:
+                    case Constants.LOGOFF_RESPONSE:
+                    case Constants.USER_WISE_LOGON_RESPONSE:
+                    case Constants.USER_WISE_LOGOFF_RESPONSE:
+                    case Constants.START_ODIN_TIMER_SETTINGS_DOWNLOAD:
+                    case Constants.END_ODIN_TIMER_SETTINGS_DOWNLOAD:
+                    case Constants.START_POSITION_CONVERSION_DOWNLOAD:
+                    case Constants.END_POSITION_CONVERSION_DOWNLOAD:
+                    case Constants.START_OF_MSG_DOWNLOAD:
+                    case Constants.END_OF_MSG_DOWNLOAD:
+                    case Constants.START_OF_LIMIT_DOWNLOAD:
+                    case Constants.END_OF_LIMIT_DOWNLOAD:
                         WriteStructToOMSResponse(oStLogData, typeof(tagMessageHeader), sFromDate, sToDate);
                         break;
-                    case 30517:
+                    case Constants.DOWLOAD_ERROR_MASTER:
                         {
                             tagErrorCodeMaster_LW objErrorCodes = (tagErrorCodeMaster_LW)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagErrorCodeMaster_LW));
                             if (objErrorCodes == null)
@@ -1420,49 +1420,49 @@ namespace LogWriter
                                 ref LogWriter_OMSResponse, ref FileName_OMSResponse, "OMS_RESPONSE_", sFromDate, sToDate);
                         }
                         break;
-                    case 2000:
-                    case 2012:
-                    case 2040:
-                    case 2042:
-                    case 2070:
-                    case 2072:
-                    case 2073:
-                    case 2074:
-                    case 2075:
-                    case 2170:
-                    case 2231:
-                    case 6000:
-                    case 6040:
-                    case 6042:
-                    case 6070:
-                    case 6072:
-                    case 6073:
-                    case 6074:
-                    case 6075:
-                    case 6631:
-                    case 9002:
-                    case 30161:
+                    case Constants.ORDER_ENTRY_REQUEST:
+                    case Constants.MKT_ORDER_PRICE_CONFIRMATION:
+                    case Constants.ORDER_MODIFY_REQUEST:
+                    case Constants.ORDER_MODIFICATION_ERROR:
+                    case Constants.ORDER_CANCEL_REQUEST:
+                    case Constants.ORDER_CANCEL_ERROR:
+                    case Constants.ORDER_CONFIRMATION:
+                    case Constants.ORDER_MODIFICATION_CONFIRMATION:
+                    case Constants.ORDER_CANCELLED:
+                    case Constants.ORDER_FREEZE:
+                    case Constants.ORDER_ERROR:
+                    case Constants.GTD_ORDER_REQUEST:
+                    case Constants.GTD_ORDER_MODIFY_REQUEST:
+                    case Constants.GTD_ORDER_MODIFY_REJECT:
+                    case Constants.GTD_WITHDRAW_REQUEST:
+                    case Constants.GTD_WITHDRAW_REJECT:
+                    case Constants.GTD_ORDER_CONFIRM:
+                    case Constants.GTD_MODIFY_CONFIRM:
+                    case Constants.GTD_WITHDRAW_CONFIRM:
+                    case Constants.GTD_ORDER_REJECT:
+                    case Constants.BATCH_ORDER_CANCEL:
+                    case Constants.POSITION_CONVERSION_ORDER_RESPONSE:
                         WriteStructToOMSResponse(oStLogData, typeof(tagOrderRequest), sFromDate, sToDate);
                         break;
-                    case 2212:
-                    case 2222:
-                    case 2282:
-                    case 2287:
+                    case Constants.SL_ORDER_TRIGGERED:
+                    case Constants.TRADE_CONFIRMATION:
+                    case Constants.TRADE_CANCEL_CONFIRM:
+                    case Constants.TRADE_MODIFY_CONFIRM:
                         WriteStructToOMSResponse(oStLogData, typeof(tagTradeConfirmation), sFromDate, sToDate);
                         break;
-                    case 25002:
-                    case 25004:
+                    case Constants.IOB_ORDER_ENTRY_RESPONSE:
+                    case Constants.IOB_ORDER_MODIFY_RESPONSE:
                         WriteStructToOMSResponse(oStLogData, typeof(tagIOBOrder), sFromDate, sToDate);
                         break;
-                    case 30383:
-                    case 30384:
+                    case Constants.ADD_UPDATE_GENERIC_STRUCT_INFO:
+                    case Constants.DOWNLOAD_GENERIC_STRUCT_INFO:
                         WriteStructToOMSResponse(oStLogData, typeof(tagGenericMessage), sFromDate, sToDate);
                         break;
-                    case 1:
-                    case 2:
-                    case 3:
-                    case 4:
-                    case 5:
+                    case Constants.MESSAGECODE_OMS_ADD_DEALER:
+                    case Constants.MESSAGECODE_OMS_UPDATE_DEALER:
+                    case Constants.MESSAGECODE_OMS_REMOVE_DEALER:
+                    case Constants.MESSAGECODE_OMS_SUSPEND_DEALER:
+                    case Constants.MESSAGECODE_OMS_ACTIVATE_DEALER:
                         {
                             tagBKDealerRecordOMS objDealer = (tagBKDealerRecordOMS)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagBKDealerRecordOMS));
                             if (objDealer == null)
@@ -1474,13 +1474,13 @@ namespace LogWriter
                             WriteFile_OMS_RESPONSE(objDealer, oStLogData.TimeStamp, sFromDate, sToDate);
                         }
                         break;
-                    case 10004:
+                    case Constants.JCS_ERR_MSG:
                         {
                             tagJcsErrMessage objErrMsg = (tagJcsErrMessage)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagJcsErrMessage));
                             if (objErrMsg == null)
                                 break;
 
-                            if (objErrMsg.ErrCode == 802)
+                            if (objErrMsg.ErrCode == Constants.INTERNAL_CHAT_REQUEST)
                             {
                                 try
                                 {
@@ -1514,7 +1514,7 @@ namespace LogWriter
                             }
                         }
                         break;
-                    case 30110:
+                    case Constants.NET_NET_USER_LOGON_RESPONSE:
                         {
                             tagMessageHeader objHeader = (tagMessageHeader)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagMessageHeader));
                             if (objHeader == null)
@@ -1526,7 +1526,7 @@ namespace LogWriter
                                 WriteStructToOMSResponse(oStLogData, typeof(tagNetNetLogonResponseNew), sFromDate, sToDate);
                         }
                         break;
-                    case 30139:
+                    case Constants.ODIN_TIMER_SETTINGS_DOWNLOAD:
                         {
                             tagOdinTimerSettings_LW objTimerSettings = (tagOdinTimerSettings_LW)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagOdinTimerSettings_LW));
                             if (objTimerSettings == null)
@@ -1536,67 +1536,67 @@ namespace LogWriter
                                 ref LogWriter_OMSResponse, ref FileName_OMSResponse, "OMS_RESPONSE_", sFromDate, sToDate);
                         }
                         break;
-                    case 31096:
+                    case Constants.ORDER_ENTRY_TIMESTAMP:
                         WriteStructToOMSResponse(oStLogData, typeof(tagOrderTimeStampInfo), sFromDate, sToDate);
                         break;
-                    case 30141:
+                    case Constants.ODIN_TIMER_TRIGGERED:
                         WriteStructToOMSResponse(oStLogData, typeof(tagOdinTimerTrigger), sFromDate, sToDate);
                         break;
-                    case 31097:
+                    case Constants.AMO_ACCEPTANCE:
                         WriteStructToOMSResponse(oStLogData, typeof(tagAMOAcceptance), sFromDate, sToDate);
                         break;
-                    case 30518:
-                    case 31000:
+                    case Constants.NEW_ORDER_INFO:
+                    case Constants.ORDER_INFO:
                         WriteStructToOMSResponse(oStLogData, typeof(tagOrderInfo), sFromDate, sToDate);
                         break;
-                    case 30519:
-                    case 31023:
+                    case Constants.NEW_SPD_ORDER_INFO:
+                    case Constants.SPREAD_ORDER_INFO:
                         WriteStructToOMSResponse(oStLogData, typeof(tagNewSpreadOrderInfo), sFromDate, sToDate);
                         break;
-                    case 6511:
-                    case 6521:
-                    case 6531:
-                    case 6571:
+                    case Constants.BCAST_MARKET_OPEN:
+                    case Constants.BCAST_MARKET_CLOSE:
+                    case Constants.BCAST_PRE_POST_DAY_MESSAGE:
+                    case Constants.BCAST_PRE_OPEN_ENDED:
                         WriteStructToOMSResponse(oStLogData, typeof(tagBcastMarketOpen), sFromDate, sToDate);
                         break;
-                    case 4125:
-                    case 4150:
+                    case Constants.BCAST_CALL_AUCTION_MARKET_OPEN:
+                    case Constants.BCAST_CALL_AUCTION_MARKET_CLOSE:
                         WriteStructToOMSResponse(oStLogData, typeof(tagAuctionMarketOpen), sFromDate, sToDate);
                         break;
-                    case 2100:
-                    case 2106:
-                    case 2118:
-                    case 2124:
-                    case 2127:
-                    case 2130:
-                    case 2132:
-                    case 2133:
-                    case 2136:
-                    case 2154:
-                    case 9004:
+                    case Constants.SP_BOARD_LOT_IN:
+                    case Constants.SP_ORDER_CAN_IN:
+                    case Constants.SP_ORDER_MOD_IN:
+                    case Constants.SP_ORDER_CONFIRMATION:
+                    case Constants.SP_ORDER_CAN_REJECT:
+                    case Constants.SP_ORDER_CXL_CONFIRM:
+                    case Constants.SP_ORDER_CAN_CONFIRM:
+                    case Constants.SP_ORDER_MOD_REJECT:
+                    case Constants.SP_ORDER_MOD_CONFIRM:
+                    case Constants.SP_ORDER_ERROR:
+                    case Constants.SP_BATCH_ORDER_CANCEL:
                         WriteStructToOMSResponse(oStLogData, typeof(tagNewSpreadOrderRequest), sFromDate, sToDate);
                         break;
-                    case 30516:
+                    case Constants.ADD_ERROR_CODE_MASTER:
                         WriteStructToOMSResponse(oStLogData, typeof(tagOrderError_ErrorDetails), sFromDate, sToDate);
                         break;
-                    case 31123:
+                    case Constants.SECURITY_PIN_INFO:
                         WriteStructToOMSResponse(oStLogData, typeof(tagAuthenticationTemplate), sFromDate, sToDate);
                         break;
-                    case 31058:
+                    case Constants.BSE_AUCTION_SCRIPS_START_OF_DOWNLOAD:
                         WriteStructToOMSResponse(oStLogData, typeof(tagStartOfAuctionScripMasterDownload), sFromDate, sToDate);
                         break;
-                    case 31059:
-                    case 31253:
+                    case Constants.BSE_AUCTION_SCRIPS_DOWNLOAD:
+                    case Constants.AUCTION_SCRIPS_DOWNLOAD:
                         WriteStructToOMSResponse(oStLogData, typeof(tagAuctionScripMasterInfo), sFromDate, sToDate);
                         break;
-                    case 31060:
+                    case Constants.BSE_AUCTION_SCRIPS_END_OF_DOWNLOAD:
                         WriteStructToOMSResponse(oStLogData, typeof(tagEndofAuctionScripMasterDownload), sFromDate, sToDate);
                         break;
-                    case 7305:
+                    case Constants.BCAST_UPDATESEC_INFO:
                         WriteStructToOMSResponse(oStLogData, typeof(tagBcastUpdateSecurityInfo_FromODIN), sFromDate, sToDate);
                         break;
-                    case 30514:
-                    case 30515:
+                    case Constants.UPDATE_DEALER_PART_CODE_INFO:
+                    case Constants.DOWNLOAD_DEALER_PART_CODE_INFO:
                         {
                             tagBKParticipantInfo_LW objParticipants = (tagBKParticipantInfo_LW)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagBKParticipantInfo_LW));
                             if (objParticipants == null)
@@ -1606,43 +1606,43 @@ namespace LogWriter
                                 ref LogWriter_OMSResponse, ref FileName_OMSResponse, "OMS_RESPONSE_", sFromDate, sToDate);
                         }
                         break;
-                    case 7309:
+                    case Constants.UPDATE_GLOBAL_SECURITY_INFO:
                         WriteStructToOMSResponse(oStLogData, typeof(tagGlobalBcastSecurityInfo), sFromDate, sToDate);
                         break;
-                    case 30191:
+                    case Constants.ADD_UPDATE_DEFAULT_DEALER_RESPONSE:
                         WriteStructToOMSResponse(oStLogData, typeof(tagDefaultDealerInfo), sFromDate, sToDate);
                         break;
-                    case 13000:
+                    case Constants.PAYMENT_GATEWAY_DEPOSIT:
                         WriteStructToOMSResponse(oStLogData, typeof(tagPaymentGatewayDeposit), sFromDate, sToDate);
                         break;
-                    case 13002:
+                    case Constants.RMSFUND_ALLOCATION_RESPONSE:
                         WriteStructToOMSResponse(oStLogData, typeof(tagRMSFundAllocationResponse), sFromDate, sToDate);
                         break;
-                    case 30369:
+                    case Constants.INTRADAY_SCRIPMASTER_MSG:
                         WriteStructToOMSResponse(oStLogData, typeof(tagIntraDayScripMaster), sFromDate, sToDate);
                         break;
-                    case 30444:
+                    case Constants.NEW_FEATURE_LICENSE:
                         WriteStructToOMSResponse(oStLogData, typeof(tagFeatureLicense), sFromDate, sToDate);
                         break;
-                    case 30520:
+                    case Constants.UPDATE_CURRENCY_MASTER:
                         WriteStructToOMSResponse(oStLogData, typeof(tagExchangeOrderNumber), sFromDate, sToDate);
                         break;
-                    case 30521:
+                    case Constants.DOWLOAD_CURRENCY_MASTER:
                         WriteStructToOMSResponse(oStLogData, typeof(tagExchangeTradeNumber), sFromDate, sToDate);
                         break;
-                    case 30544:
-                    case 30546:
+                    case Constants.START_FETCH_DATA:
+                    case Constants.END_FETCH_DATA:
                         WriteStructToOMSResponse(oStLogData, typeof(tagStartFetchData), sFromDate, sToDate);
                         break;
-                    case 3100:
-                    case 3101:
-                    case 3110:
-                    case 3111:
-                    case 3120:
-                    case 3121:
+                    case Constants.BRACKET_ORDER_REQUEST:
+                    case Constants.BRACKET_ORDER_RESPONSE:
+                    case Constants.BRACKET_MODIFY_REQUEST:
+                    case Constants.BRACKET_MODIFY_RESPONSE:
+                    case Constants.BRACKET_EXIT_REQUEST:
+                    case Constants.BRACKET_EXIT_RESPONSE:
                         WriteStructToOMSResponse(oStLogData, typeof(tagBracketOrderRequest), sFromDate, sToDate);
                         break;
-                    case 3200:
+                    case Constants.BRACKET_ORDER_INFO:
                         {
                             tagBracketOrderInfo_LW objBracketOrder = (tagBracketOrderInfo_LW)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagBracketOrderInfo_LW));
                             if (objBracketOrder == null)
@@ -1652,7 +1652,7 @@ namespace LogWriter
                                 ref LogWriter_OMSResponse, ref FileName_OMSResponse, "OMS_RESPONSE_", sFromDate, sToDate);
                         }
                         break;
-                    case 30382:
+                    case Constants.CHANGE_USER_PASSWORD_RESPONSE:
                         {
                             tagChangePasswordResponse objChangePwd = (tagChangePasswordResponse)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagChangePasswordResponse));
                             if (objChangePwd == null)
@@ -1664,7 +1664,7 @@ namespace LogWriter
                             WriteFile_OMS_RESPONSE(objChangePwd, oStLogData.TimeStamp, sFromDate, sToDate);
                         }
                         break;
-                    case 30614:
+                    case Constants.NET_NET_USER_LOGON_RESPONSE_SSO:
                         {
                             tagNetNetLogonResponseSSO objLogon = (tagNetNetLogonResponseSSO)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagNetNetLogonResponseSSO));
                             if (objLogon == null)
@@ -1676,13 +1676,13 @@ namespace LogWriter
                             WriteFile_OMS_RESPONSE(objLogon, oStLogData.TimeStamp, sFromDate, sToDate);
                         }
                         break;
-                    case 30615:
+                    case Constants.NET_NET_USER_LOGOFF_RESPONSE_SSO:
                         WriteStructToOMSResponse(oStLogData, typeof(tagNetNetLogoffResponseSSO), sFromDate, sToDate);
                         break;
-                    case 30177:
+                    case Constants.ASSIGN_USER_TEMPLATE:
                         WriteStructToOMSResponse(oStLogData, typeof(tagUserTemplate), sFromDate, sToDate);
                         break;
-                    case 30112:
+                    case Constants.ADD_UPDATE_FACILITIES_FLAGS:
                         {
                             tagFacilitiesControlFlags_LW objFacilities = (tagFacilitiesControlFlags_LW)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagFacilitiesControlFlags_LW));
                             if (objFacilities == null)
@@ -1692,8 +1692,8 @@ namespace LogWriter
                                 ref LogWriter_OMSResponse, ref FileName_OMSResponse, "OMS_RESPONSE_", sFromDate, sToDate);
                         }
                         break;
-                    case 31260:
-                    case 31261:
+                    case Constants.CROSS_CURRECY_REF_RATE_DOWNLOAD:
+                    case Constants.CROSS_CURRECY_REF_RATE:
                         {
                             tagCrossCurrencyAssetTokenInfo_LW objAssetTokens = (tagCrossCurrencyAssetTokenInfo_LW)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagCrossCurrencyAssetTokenInfo_LW));
                             if (objAssetTokens == null)
@@ -1703,10 +1703,10 @@ namespace LogWriter
                                 ref LogWriter_OMSResponse, ref FileName_OMSResponse, "OMS_RESPONSE_", sFromDate, sToDate);
                         }
                         break;
-                    case 801:
+                    case Constants.CHAT_MESSAGE_REQUEST:
                         WriteStructToOMSResponse(oStLogData, typeof(tagChatMessageRequest), sFromDate, sToDate);
                         break;
-                    case 30629:
+                    case Constants.REQ_AND_DOWNLOAD_GLOBAL_CONFIG_DETAILS:
                         {
                             tagGlobalOrderValidityConfigue objValidity = (tagGlobalOrderValidityConfigue)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagGlobalOrderValidityConfigue));
                             if (objValidity == null)
@@ -1716,10 +1716,10 @@ namespace LogWriter
                                 ref LogWriter_OMSResponse, ref FileName_OMSResponse, "OMS_RESPONSE_", sFromDate, sToDate);
                         }
                         break;
-                    case 30631:
+                    case Constants.NEW_GTD_ORDER_INFO:
                         WriteStructToOMSResponse(oStLogData, typeof(tagGTDOrderInfo), sFromDate, sToDate);
                         break;
-                    case 30606:
+                    case Constants.REQ_AND_DOWNLOAD_TAPI_DETAILS:
                         {
                             tagTAPIDetailsDownload objTAPIDetails = (tagTAPIDetailsDownload)CommonFunctions.BytesToStruct(oStLogData.MsgData, typeof(tagTAPIDetailsDownload));
                             if (objTAPIDetails == null)
@@ -1729,48 +1729,48 @@ namespace LogWriter
                                 ref LogWriter_OMSResponse, ref FileName_OMSResponse, "OMS_RESPONSE_", sFromDate, sToDate);
                         }
                         break;
-                    case 4000:
-                    case 4005:
-                    case 4008:
+                    case Constants.EX_PL_ENTRY_IN:
+                    case Constants.EX_PL_MOIN:
+                    case Constants.EX_PL_CXL_IN:
                         WriteStructToOMSResponse(oStLogData, typeof(tagExNPositionRequest), sFromDate, sToDate);
                         break;
-                    case 4002:
-                    case 4007:
-                    case 4010:
-                    case 4021:
-                    case 4022:
-                    case 4023:
+                    case Constants.EX_PL_CONFIRMATION:
+                    case Constants.EX_PL_MOCONFIRMATION:
+                    case Constants.EX_PL_CXL_CONFIRMATION:
+                    case Constants.EX_PL_ENTRY_REJECTION:
+                    case Constants.EX_PL_MODIFICATION_REJECTION:
+                    case Constants.EX_PL_CANCEL_REJECTION:
                         WriteStructToOMSResponse(oStLogData, typeof(tagExPLResponse), sFromDate, sToDate);
                         break;
-                    case 31024:
+                    case Constants.EXPL_INFO:
                         WriteStructToOMSResponse(oStLogData, typeof(tagExPLInfo), sFromDate, sToDate);
                         break;
-                    case -102:
-                    case -101:
-                    case 25082:
-                    case 9999:
-                    case 25010:
-                    case 25016:
-                    case 25019:
-                    case 25021:
-                    case 25023:
-                    case 25025:
-                    case 25027:
-                    case 25028:
-                    case 25029:
-                    case 25030:
-                    case 25031:
-                    case 25033:
-                    case 25035:
-                    case 25037:
-                    case 25039:
-                    case 25044:
-                    case 25063:
-                    case 25071:
-                    case 25073:
-                    case 30164:
-                    case 30545:
-                    case 31210:
+                    case Constants.API_NETNET_LOG_RESPONSE:
+                    case Constants.API_NETNET_LOG_REQUEST:
+                    case Constants.API_IOB_MANUAL_FILL_RESPONSE:
+                    case Constants.API_IOB_ORDER_DUMMY_TRADE_RESPONSE:
+                    case Constants.API_IOB_ORDER_ENTRY_RESPONSE:
+                    case Constants.API_IOB_ORDER_GRAB_RESPONSE:
+                    case Constants.API_IOB_ORDER_MODIFY_ACCEPT_RESPONSE:
+                    case Constants.API_IOB_ORDER_MODIFY_REJECT_RESPONSE:
+                    case Constants.API_IOB_ORDER_CANCEL_ACCEPT_RESPONSE:
+                    case Constants.API_IOB_ORDER_CANCEL_REJECT_RESPONSE:
+                    case Constants.API_IOB_ORDER_DONE_FOR_DAY_RESPONSE:
+                    case Constants.API_IOB_ORDER_UNSOLICIATED_CANCEL_RESPONSE:
+                    case Constants.API_IOB_ORDER_UNSOLICIATED_MODIFY_RESPONSE:
+                    case Constants.API_IOB_ORDER_UNSOLICIATED_REACTIVATE_RESPONSE:
+                    case Constants.API_IOB_ORDER_MARK_UNCOMPLETE_RESPONSE:
+                    case Constants.API_DISPATCHER_ORDER_ENTRY_RESPONSES:
+                    case Constants.API_DISPATCHER_ORDER_ENTRY_ACCEPT_RESPONSE:
+                    case Constants.API_DISPATCHER_ORDER_ENTRY_REJECT_RESPONSE:
+                    case Constants.API_IOB_ORDER_MODIFY_GRAB_RESPONSE:
+                    case Constants.API_IOB_ORDER_GRAB_REJECT_RESPONSE:
+                    case Constants.API_IOB_ORDER_ROUTE_ACCEPT_RESPONSE:
+                    case Constants.API_IOB_ORDER_SALES_TRADER_ENTRY_RESPONSE:
+                    case Constants.API_IOB_ORDER_SALES_TRADER_TRADE_CONFIRM:
+                    case Constants.POSITION_CONVERSION_DOWNLOAD:
+                    case Constants.FETCH_DATA:
+                    case Constants.MODIFY_DPR_LIMITS:
                         break;
                     default:
                         WriteFile_UnHandledMsgTypes(oStLogData);
@@ -2342,7 +2342,7 @@ namespace LogWriter
                     }
                     break;
                     
-                case 9:
+                case Constants.MSG_TYPE_REST_MSGS:
                     if (LogWriter_NetNetAllRestData != null)
                     {
                         sFileName = FileName_NetNetRestData;
