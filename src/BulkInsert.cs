@@ -31,8 +31,7 @@ namespace LogWriter
             System.Threading.Thread.BeginCriticalRegion();
             IntPtr buffer = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(byteArray.Length);
             System.Runtime.InteropServices.Marshal.Copy(byteArray, 0, buffer, byteArray.Length);
-            object returnObj = Activator.CreateInstance(structType);
-            returnObj = System.Runtime.InteropServices.Marshal.PtrToStructure(buffer, structType);
+            object returnObj = System.Runtime.InteropServices.Marshal.PtrToStructure(buffer, structType);
             System.Runtime.InteropServices.Marshal.FreeCoTaskMem(buffer);
             System.Threading.Thread.EndCriticalRegion();
             return returnObj;
@@ -124,8 +123,8 @@ namespace LogWriter
             this.DataRowT = this.DataTableToInsert.NewRow();
 
             // dTimeStamp is the local time of collection, not of the message; TimeStamp carries
-            // the message's own value. Converting a DateTime to DateTime leaves it unchanged.
-            this.DataRowT["dTimeStamp"] = System.Convert.ToDateTime(System.DateTime.Now);
+            // the message's own value.
+            this.DataRowT["dTimeStamp"] = System.DateTime.Now;
             // Each value is converted to its column type on assignment. A value that does not fit
             // throws here, before the row is queued.
             this.DataRowT["TimeStamp"] = ostLogData.TimeStamp;
@@ -167,7 +166,7 @@ namespace LogWriter
         {
             this.DataRowT = this.DataTableToInsert.NewRow();
 
-            this.DataRowT["dTimeStamp"] = System.Convert.ToDateTime(System.DateTime.Now);
+            this.DataRowT["dTimeStamp"] = System.DateTime.Now;
             this.DataRowT["TimeStamp"] = ostLogData.TimeStamp;
             this.DataRowT["MsgCode"] = ostLogData.MsgCode;
             this.DataRowT["ErrorCode"] = ostLogData.ErrorCode;
@@ -206,7 +205,7 @@ namespace LogWriter
         {
             this.DataRowT = this.DataTableToInsert.NewRow();
 
-            this.DataRowT["dTimeStamp"] = System.Convert.ToDateTime(System.DateTime.Now);
+            this.DataRowT["dTimeStamp"] = System.DateTime.Now;
             this.DataRowT["TimeStamp"] = ostLogData.TimeStamp;
             this.DataRowT["MsgCode"] = ostLogData.MsgCode;
             this.DataRowT["ErrorCode"] = ostLogData.ErrorCode;
@@ -245,7 +244,7 @@ namespace LogWriter
         {
             this.DataRowT = this.DataTableToInsert.NewRow();
 
-            this.DataRowT["dTimeStamp"] = System.Convert.ToDateTime(System.DateTime.Now);
+            this.DataRowT["dTimeStamp"] = System.DateTime.Now;
             this.DataRowT["TimeStamp"] = ostLogData.TimeStamp;
             this.DataRowT["MsgCode"] = ostLogData.MsgCode;
             this.DataRowT["ErrorCode"] = ostLogData.ErrorCode;
@@ -284,7 +283,7 @@ namespace LogWriter
         {
             this.DataRowT = this.DataTableToInsert.NewRow();
 
-            this.DataRowT["dTimeStamp"] = System.Convert.ToDateTime(System.DateTime.Now);
+            this.DataRowT["dTimeStamp"] = System.DateTime.Now;
             this.DataRowT["TimeStamp"] = ostLogData.TimeStamp;
             this.DataRowT["MsgCode"] = ostLogData.MsgCode;
             this.DataRowT["ErrorCode"] = ostLogData.ErrorCode;
@@ -323,7 +322,7 @@ namespace LogWriter
         {
             this.DataRowT = this.DataTableToInsert.NewRow();
 
-            this.DataRowT["dTimeStamp"] = System.Convert.ToDateTime(System.DateTime.Now);
+            this.DataRowT["dTimeStamp"] = System.DateTime.Now;
             this.DataRowT["TimeStamp"] = ostLogData.TimeStamp;
             this.DataRowT["MsgCode"] = ostLogData.MsgCode;
             this.DataRowT["ErrorCode"] = ostLogData.ErrorCode;

@@ -295,7 +295,7 @@ namespace LogWriter
 
                     // The box can be used only when database updating is already on at start-up.
                     // Once it is unticked it becomes a one-way switch off for this session.
-                    chkDBUpdate.Enabled = (CommonFunctions.isDBUpdate == true) ? true : false;
+                    chkDBUpdate.Enabled = CommonFunctions.isDBUpdate;
                     chkDBUpdate.Checked = CommonFunctions.isDBUpdate;
                 }
 
@@ -341,8 +341,7 @@ namespace LogWriter
         {
             if (oIPCReceive != null)
             {
-                byte[] recvData = null;
-                recvData = oIPCReceive.ReceiveData();
+                byte[] recvData = oIPCReceive.ReceiveData();
                 
                 // A null result means nothing was received, and the list is left unchanged.
                 if (recvData != null)
@@ -640,7 +639,7 @@ namespace LogWriter
                 {
                     OpenFileDialog oOpenFileDlg = new OpenFileDialog();
 
-                    oOpenFileDlg.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory.ToString();
+                    oOpenFileDlg.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory;
                     oOpenFileDlg.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
                     oOpenFileDlg.FilterIndex = 2;
                     oOpenFileDlg.RestoreDirectory = true;
@@ -696,7 +695,7 @@ namespace LogWriter
         private void chkDBUpdate_CheckedChanged(object sender, EventArgs e)
         {
             DBConfig oDBConfig = new DBConfig();
-            string sPath = AppDomain.CurrentDomain.BaseDirectory.ToString();
+            string sPath = AppDomain.CurrentDomain.BaseDirectory;
 
             if (chkDBUpdate.Checked)
             {

@@ -27,7 +27,6 @@ namespace LogWriter
 			}
 			else
 			{
-				this.nToTicks = this.dtTo.Value.Ticks;
 				this.nToTicks = this.dtTo.Value.Date.AddSeconds(86399.0).Ticks;
 			}
 			if (this.nFromTicks > this.nToTicks)
@@ -103,9 +102,9 @@ namespace LogWriter
 
 		private void SetResetCheckedItem(bool bIsChecket)
 		{
-			for (short num = 1; (int)num < this.chkLstBxFileTypes.Items.Count; num += 1)
+			for (int nIndex = 1; nIndex < this.chkLstBxFileTypes.Items.Count; nIndex++)
 			{
-				this.chkLstBxFileTypes.SetItemChecked((int)num, bIsChecket);
+				this.chkLstBxFileTypes.SetItemChecked(nIndex, bIsChecket);
 			}
 		}
 

@@ -148,7 +148,7 @@ namespace LogWriter
 
         public void ReadConfig()
         {
-            sAppPath = AppDomain.CurrentDomain.BaseDirectory.ToString();
+            sAppPath = AppDomain.CurrentDomain.BaseDirectory;
               
             if (isQueueNameRead)
                 return;
@@ -201,9 +201,7 @@ namespace LogWriter
             }
             catch (Exception ex)
             {
-                string mesg1 = "Startup Failed.";
-
-                throw new Exception(mesg1);
+                throw new Exception("Startup Failed.");
             }
     	}
         #region Sending
@@ -233,23 +231,13 @@ namespace LogWriter
 
         public byte[] ReceiveData()
         {
-            UInt32 size = 2048;
             byte[] bRetPacket = null;
-            byte[] bHeader = null;
 
             try
             {
                 if (receiveQueue.Count > 0)
                 {
-                    bRetPacket = new byte[size];
-
                     bRetPacket = (byte[])receiveQueue.Dequeue();
-
-                    tagMessageHeaderLog objOrderHeader = new tagMessageHeaderLog();
-                    bHeader = new byte[Marshal.SizeOf(objOrderHeader)];
-                    objOrderHeader = (tagMessageHeaderLog)CommonFunctions.BytesToStruct(bHeader, typeof(tagMessageHeaderLog));
-
-                    short msgLength = objOrderHeader.MsgLength;
 
                     return bRetPacket;                   
                 }
@@ -287,7 +275,7 @@ namespace LogWriter
 
                         byte[] headerMsg = new byte[nHeaderSize];
 
-                        Buffer.BlockCopy(recvBuffer, 0, headerMsg, 0, (int)nHeaderSize);
+                        Buffer.BlockCopy(recvBuffer, 0, headerMsg, 0, nHeaderSize);
 
                         tagMessageHeaderLog objMsgHeader = (tagMessageHeaderLog)CommonFunctions.BytesToStruct(headerMsg, typeof(tagMessageHeaderLog));
 
@@ -396,8 +384,6 @@ namespace LogWriter
         {
             try
             {
-                IntPtr memPtr = handleSharedMemory;
-
                 if (handleSharedMemory != IntPtr.Zero)
                 {
                     IsAlreadyStarted = false;
@@ -413,8 +399,6 @@ namespace LogWriter
                         this.IPCDataSender = null;
                     }
                 }
-
-                memPtr = handleSharedMemoryReceive;
 
                 if (handleSharedMemoryReceive != IntPtr.Zero)
                 {
@@ -553,7 +537,6 @@ namespace LogWriter
                                     byte[] newValue = (byte[])compressedObject;
                                     oStLogData.MsgLength = (Int16)newValue.Length;
 
-                                    oStLogData.MsgData = null;
                                     oStLogData.MsgData = new byte[newValue.Length];
 
                                     Buffer.BlockCopy(newValue, 0, oStLogData.MsgData, 0,
@@ -634,7 +617,6 @@ namespace LogWriter
                         CommonFunctions.CompressValue(ref orgObject, out compressedObject,
                                                       out orgSize, true);
                         ostMsgData.MsgLength = (Int16)orgSize;
-                        ostMsgData.MsgData = null;
                         ostMsgData.MsgData = new byte[ostMsgData.MsgLength];
 
                         Buffer.BlockCopy((byte[])compressedObject, 0, ostMsgData.MsgData, 0,
@@ -798,7 +780,6 @@ namespace LogWriter
                             byte[] newValue = (byte[])orgObject;
                             objPacket.MsgLength = (Int16)newValue.Length;
 
-                            objPacket.MsgData = null;
                             objPacket.MsgData = new byte[newValue.Length];
 
                             Buffer.BlockCopy(newValue, 0, objPacket.MsgData, 0, objPacket.MsgLength);
@@ -1301,7 +1282,7 @@ namespace LogWriter
                                         if (objInnerHeader.MsgCode == Constants.FETCH_DEALER_REQUEST)
                                         {
                                             byte[] oInnerData = new byte[objAdminMsg.MsgLength + 1];
-                                            Buffer.BlockCopy(oStLogData.MsgData, nHeaderLength + 2, oInnerData, 0, (int)objAdminMsg.MsgLength);
+                                            Buffer.BlockCopy(oStLogData.MsgData, nHeaderLength + 2, oInnerData, 0, objAdminMsg.MsgLength);
 
                                             tagFetchDealerRequest objFetchDealer = (tagFetchDealerRequest)CommonFunctions.BytesToStruct(oInnerData, typeof(tagFetchDealerRequest));
                                             sbLogMsg.Append(GenerateFileData(objFetchDealer));
@@ -2420,41 +2401,34 @@ namespace LogWriter
                         {
                             if (pItem.FieldType.Name == "tagBracketOrderModifiedTerms")
                             {
-                                object objectValue = pItem.GetValue(oOrder);
-                                tagBracketOrderModifiedTerms objTerms = (tagBracketOrderModifiedTerms)objectValue;
+                                tagBracketOrderModifiedTerms objTerms = (tagBracketOrderModifiedTerms)pItem.GetValue(oOrder);
                                 sbOrderData.Append(pItem.Name).Append("[").Append(objTerms.GetData()).Append("] ");
                             }
                             else if (pItem.FieldType.Name == "TagLicenseInformationBits")
                             {
-                                object objectValue = pItem.GetValue(oOrder);
-                                TagLicenseInformationBits objTerms = (TagLicenseInformationBits)objectValue;
+                                TagLicenseInformationBits objTerms = (TagLicenseInformationBits)pItem.GetValue(oOrder);
                                 sbOrderData.Append(pItem.Name).Append("[").Append(objTerms.GetData()).Append("] ");
                             }
                             else if (pItem.FieldType.Name == "tagNewFeatureLicenseInformationBits")
                             {
-                                object objectValue = pItem.GetValue(oOrder);
-                                tagNewFeatureLicenseInformationBits objTerms = (tagNewFeatureLicenseInformationBits)objectValue;
+                                tagNewFeatureLicenseInformationBits objTerms = (tagNewFeatureLicenseInformationBits)pItem.GetValue(oOrder);
                                 sbOrderData.Append(pItem.Name).Append("[").Append(objTerms.GetData()).Append("] ");
                             }
                             else if (pItem.FieldType.Name == "tagBcastMBOOrMBPIndicator")
                             {
-                                object objectValue = pItem.GetValue(oOrder);
-                                tagBcastMBOOrMBPIndicator objTerms = (tagBcastMBOOrMBPIndicator)objectValue;
+                                tagBcastMBOOrMBPIndicator objTerms = (tagBcastMBOOrMBPIndicator)pItem.GetValue(oOrder);
                                 sbOrderData.Append(pItem.Name).Append("[").Append(objTerms.GetData()).Append("] ");
                             }
                             else if (pItem.FieldType.Name == "tagMBOMBPFlags")
                             {
-                                object objectValue = pItem.GetValue(oOrder);
-                                tagMBOMBPFlags objTerms = (tagMBOMBPFlags)objectValue;
+                                tagMBOMBPFlags objTerms = (tagMBOMBPFlags)pItem.GetValue(oOrder);
                                 sbOrderData.Append(pItem.Name).Append("[").Append(objTerms.GetData()).Append("] ");
                             }
                             else if (pItem.FieldType.Name == "tagOrderTerms")
                             {
-                                object objectValue = pItem.GetValue(oOrder);
-                                tagOrderTerms objTerms = (tagOrderTerms)objectValue;
+                                tagOrderTerms objTerms = (tagOrderTerms)pItem.GetValue(oOrder);
 
-                                byte[] arrFlagsAndTerms = new byte[2];
-                                arrFlagsAndTerms = BitConverter.GetBytes(objTerms.nTerms);
+                                byte[] arrFlagsAndTerms = BitConverter.GetBytes(objTerms.nTerms);
 
                                 BitArray oBArray = new BitArray(arrFlagsAndTerms);
 
@@ -2490,7 +2464,7 @@ namespace LogWriter
                             string sValue = Convert.ToString(pItem.GetValue(oOrder));
                             if (sValue == "\0")
                                 sValue = "NULL";
-                            sbOrderData.Append(pItem.Name.ToString()).Append(":").Append(sValue).Append(" ");
+                            sbOrderData.Append(pItem.Name).Append(":").Append(sValue).Append(" ");
                         }
                     }
                 }
@@ -2636,7 +2610,7 @@ namespace LogWriter
                     Thread.Sleep(1000);
                 }
 
-                return bRetCode = false;
+                return false;
             }
             else
             {
