@@ -72,10 +72,10 @@ namespace LogWriter
                 }
                 return BulkInsertConstant.CommitSuccessful;
             }
-            catch (Exception onwEX)
+            catch (Exception oException)
             {
                 // Keeps the exception's type, message and stack trace for GetErrorMsg.
-                sErrMsg = onwEX.ToString();
+                sErrMsg = oException.ToString();
                 this.DataTableToInsert.Rows.Clear();
                 return BulkInsertConstant.CommitFailed;
             }

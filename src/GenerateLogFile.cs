@@ -62,12 +62,12 @@ namespace LogWriter
 			this.bFromArchive = this.chkFromLogTables.Checked;
 			this.sFromDate = this.dtFrom.Value.Date.ToString("yyyyMMdd");
 			this.sToDate = this.dtTo.Value.Date.ToString("yyyyMMdd");
-			short num = 0;
-			if (short.TryParse(this.txtFileSize.Text, out num))
+			short nFileSize = 0;
+			if (short.TryParse(this.txtFileSize.Text, out nFileSize))
 			{
-				if (num > 0)
+				if (nFileSize > 0)
 				{
-					this.nFileSizeinMB = num;
+					this.nFileSizeinMB = nFileSize;
 				}
 			}
 			else
@@ -113,14 +113,14 @@ namespace LogWriter
 			// Unchecking changes CheckedIndices, so the loop runs over a copy of it.
 			int[] arrChecked = new int[this.chkLstBxFileTypes.CheckedIndices.Count];
 			this.chkLstBxFileTypes.CheckedIndices.CopyTo(arrChecked, 0);
-			foreach (int num in arrChecked)
+			foreach (int nIndex in arrChecked)
 			{
-				if (num == 0)
+				if (nIndex == 0)
 				{
-					this.chkLstBxFileTypes.SetItemChecked(num, bIsChecket);
+					this.chkLstBxFileTypes.SetItemChecked(nIndex, bIsChecket);
 					break;
 				}
-				this.chkLstBxFileTypes.SetItemChecked(num, bIsChecket);
+				this.chkLstBxFileTypes.SetItemChecked(nIndex, bIsChecket);
 			}
 		}
 

@@ -253,9 +253,9 @@ namespace LogWriter
         {
             IsAlreadyStarted = true;
 
-            uint nMaxSizeOfMessageSize = 4096;
-            int messageSendLoopLimit = (int)nMaxSizeOfMessageSize;
-            byte[] msgRecvBuff = new byte[nMaxSizeOfMessageSize];
+            uint nMsgSize = 4096;
+            int nBufferSize = (int)nMsgSize;
+            byte[] msgRecvBuff = new byte[nMsgSize];
 
             dwlabel = 100;
             while (IsAlreadyStarted)
@@ -263,15 +263,15 @@ namespace LogWriter
                 try
                 {
                     // In: the buffer's size; out: the length received.
-                    nMaxSizeOfMessageSize = (uint)messageSendLoopLimit;
+                    nMsgSize = (uint)nBufferSize;
                     int procStatus = RecvIPCData(handleSharedMemoryReceive, msgRecvBuff,
-                        ref nMaxSizeOfMessageSize, arrlabel, ref dwlabel, (uint)int.MaxValue);
+                        ref nMsgSize, arrlabel, ref dwlabel, (uint)int.MaxValue);
 
-                    if (nMaxSizeOfMessageSize > 0)
+                    if (nMsgSize > 0)
                     {
-                        byte[] recvBuffer = new byte[nMaxSizeOfMessageSize];
+                        byte[] recvBuffer = new byte[nMsgSize];
 
-                        Buffer.BlockCopy(msgRecvBuff, 0, recvBuffer, 0, (int)nMaxSizeOfMessageSize);
+                        Buffer.BlockCopy(msgRecvBuff, 0, recvBuffer, 0, (int)nMsgSize);
 
                         byte[] headerMsg = new byte[nHeaderSize];
 
@@ -298,7 +298,7 @@ namespace LogWriter
 
                         IPCDataSender.Enqueue<stLogData>(oStLogData);
                     }
-                    Array.Clear(msgRecvBuff, 0, messageSendLoopLimit);
+                    Array.Clear(msgRecvBuff, 0, nBufferSize);
                 }
                 catch (Exception oException)
                 {
@@ -526,15 +526,15 @@ namespace LogWriter
 
                                 if (oStLogData.nMsgDataType == 1)
                                 {
-                                    object orgObject = oStLogData.MsgData;
-                                    object compressedObject = null;
+                                    object compressedObject = oStLogData.MsgData;
+                                    object orgObject = null;
 
-                                    CommonFunctions.UnCompressValue(ref orgObject, out compressedObject, true);
+                                    CommonFunctions.UnCompressValue(ref compressedObject, out orgObject, true);
 
-                                    if (compressedObject == null)
+                                    if (orgObject == null)
                                         continue;
 
-                                    byte[] newValue = (byte[])compressedObject;
+                                    byte[] newValue = (byte[])orgObject;
                                     oStLogData.MsgLength = (Int16)newValue.Length;
 
                                     oStLogData.MsgData = new byte[newValue.Length];
@@ -612,15 +612,15 @@ namespace LogWriter
                     {
                         object orgObject = ostMsgData.MsgData;
                         object compressedObject = null;
-                        int orgSize = 0;
+                        int nCompressedSize = 0;
 
                         CommonFunctions.CompressValue(ref orgObject, out compressedObject,
-                                                      out orgSize, true);
-                        ostMsgData.MsgLength = (Int16)orgSize;
+                                                      out nCompressedSize, true);
+                        ostMsgData.MsgLength = (Int16)nCompressedSize;
                         ostMsgData.MsgData = new byte[ostMsgData.MsgLength];
 
                         Buffer.BlockCopy((byte[])compressedObject, 0, ostMsgData.MsgData, 0,
-                                         orgSize);
+                                         nCompressedSize);
 
                         ostMsgData.nMsgDataType = 1;
                     }
@@ -871,19 +871,19 @@ namespace LogWriter
                                 {
                                     Int32 nArrOffset = Marshal.SizeOf(typeof(tagMultipleTouchLineRequest_LW));
 
-                                    Int32 nModifierDataSize = Marshal.SizeOf(typeof(tagTouchlineRequestData));
+                                    Int32 nTouchLineDataSize = Marshal.SizeOf(typeof(tagTouchlineRequestData));
 
                                     for (Int32 nItrCnt = 0; nItrCnt < objBCast.NumberOfRecords; nItrCnt++)
                                     {
-                                        byte[] oTempTouchLineData = new byte[nModifierDataSize];
+                                        byte[] oTempTouchLineData = new byte[nTouchLineDataSize];
 
-                                        Buffer.BlockCopy(oStLogData.MsgData, nArrOffset, oTempTouchLineData, 0, nModifierDataSize);
+                                        Buffer.BlockCopy(oStLogData.MsgData, nArrOffset, oTempTouchLineData, 0, nTouchLineDataSize);
 
                                         tagTouchlineRequestData oStTouchLineData = (tagTouchlineRequestData)CommonFunctions.BytesToStruct(oTempTouchLineData, typeof(tagTouchlineRequestData));
                                         sbLogMsg.Append(GenerateFileData(oStTouchLineData));
                                         sbLogMsg.ToString().Trim();
 
-                                        nArrOffset += nModifierDataSize;
+                                        nArrOffset += nTouchLineDataSize;
                                     }
 
                                     if (LogWriter_BCASTRequest == null)
@@ -2084,11 +2084,11 @@ namespace LogWriter
 
         public void MidReplaceCharData(ref StringBuilder source, string insertAfter, string insertTill, string replace)
         {
-            String contracttobeModify = source.ToString();
-            int nPos = contracttobeModify.IndexOf(insertAfter);
+            String sSource = source.ToString();
+            int nPos = sSource.IndexOf(insertAfter);
             if (nPos > 0)
             {
-                int nEndPos = contracttobeModify.IndexOf(insertTill, nPos + 1);
+                int nEndPos = sSource.IndexOf(insertTill, nPos + 1);
                 if (nEndPos > nPos)
                 {
                     for (int i = nPos + insertAfter.Length; i < nEndPos; i++)
@@ -2270,9 +2270,9 @@ namespace LogWriter
             }
         }
 
-        private void Close_StreamWriters(short nMstType, ref string sFileName)
+        private void Close_StreamWriters(short nMsgType, ref string sFileName)
         {
-            switch (nMstType)
+            switch (nMsgType)
             {
                 case 1:
                     if (LogWriter_NetNetAllRequest != null)
