@@ -2594,8 +2594,6 @@ namespace LogWriter
 
         public bool WriteToFile(ref StreamWriter oStream, ref StringBuilder sData)
         {
-            bool bRetCode = true;
-
             // The size of the file this writer writes, so each file rolls over on its own size.
             nCurrentFileSize = oStream.BaseStream.Length + sData.Length;
 
@@ -2618,7 +2616,7 @@ namespace LogWriter
 
                 oStream.Flush();
             }
-            return bRetCode;
+            return true;
         }   
     }
 }
